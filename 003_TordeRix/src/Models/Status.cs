@@ -1,0 +1,11 @@
+namespace TordeRix.Models
+{
+    public enum Status
+    {
+        /// <summary>
+        /// Two-state active flag.
+        /// </summary>
+        Active,
+        InActive
+    }
+}

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace TordeRix.ViewModels
+{
+    public class PatientDetailViewModel : BaseViewModel
+    {
+        public PatientDetailViewModel()
+        {
+        }
+    }
+}

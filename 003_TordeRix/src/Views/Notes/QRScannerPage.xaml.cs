@@ -1,0 +1,74 @@
+using Microsoft.AspNetCore.SignalR.Client;
+using TordeRix.Global;
+using System;
+using System.Security.Cryptography;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using static TordeRix.Global.Constant;
+using static TordeRix.Global.Enums;
+
+namespace TordeRix.Views.Notes
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class QRScannerPage : ContentPage
+    {
+        public HubConnection hubConnection;        
+        private bool scanFinished;       
+        
+        public QRScannerPage()
+        {
+            InitializeComponent();
+        }
+
+        protected override async void OnAppearing()
+        {
+            Device.BeginInvokeOnMainThread(async () =>
+            {
+                hubConnection = new HubConnectionBuilder()
+                   .WithUrl(Constant.WebBaseUrl)
+                   .Build();                
+                await hubConnection.StartAsync();
+            });
+
+            base.OnAppearing();
+        }
+
+        public async void scanView_OnScanResult(ZXing.Result result)
+        {
+            try
+            {
+                if (!scanFinished)
+                {
+                    // Codes scanned before the connection has started are ignored, and the scanner
+                    // keeps running.
+                    if (hubConnection != null && hubConnection.State == HubConnectionState.Connected)
+                    {
+                        Device.BeginInvokeOnMainThread(async () =>
+                        {
+                            // Set before the send is awaited, so scan results that arrive while it
+                            // is pending are dropped and only the first code is sent.
+                            scanFinished = true;
+                            // Argument order is token, user id as text, then the scanned code.
+                            await hubConnection.InvokeAsync("SendMessage", Constant.Token, Constant.LoginModel.userId.ToString(), result.Text.ToString());
+                            return;
+                        });
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                // The page closes only after a code has been accepted for sending.
+                if (scanFinished)
+                {
+                    Device.BeginInvokeOnMainThread(async () =>
+                    {
+                        await Navigation.PopAsync();
+                    });
+                }
+            }
+        }
+    }
+}

@@ -129,9 +129,8 @@ namespace TordeRix.Popups
 
         async void Transcription_Tapped(object sender, EventArgs e)
         {
-            // This pushes through the popup's own Navigation rather than Constant.navigation, and
-            // it does so before the popup closes.
-            await this.Navigation.PushAsync(new Transcribe());
+            // A popup is not inside a NavigationPage, so the push goes through the app's navigation.
+            await Constant.navigation.PushAsync(new Transcribe());
             await PopupNavigation.Instance.PopAsync();
         }
     }

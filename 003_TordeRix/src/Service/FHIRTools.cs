@@ -12,16 +12,12 @@ using System.Net.Http.Headers;
 using System.Reflection.Emit;
 using Xamarin.Forms;
 using System.Threading.Tasks;
-using TordeRix.Interface;
 using Xamarin.Essentials;
 using Newtonsoft.Json.Linq;
 using Acr.UserDialogs;
-using ObservationV3 = TordeRix.Models.Observation;
 using TordeRix.Converters;
 using AgefromDOBConverter = TordeRix.Converters.AgefromDOBConverter;
 using Patient = TordeRix.Models.Patient;
-using DiagnosticReport = TordeRix.Models.DiagnosticReport;
-using Encounter = TordeRix.Models.Encounter;
 using Newtonsoft.Json.Serialization;
 using TordeRix.Global;
 using TordeRix.Webservice;
@@ -663,7 +659,7 @@ namespace TordeRix.Service
                     {
                         data.EffectiveStart = medicationStatement.EffectivePeriod.Start.ToString("MM/dd/yyyy");
 
-                        if (medicationStatement.EffectivePeriod.End != null)
+                        if (medicationStatement.EffectivePeriod.End != DateTime.MinValue)
                         {
                             data.EffectiveEnd = medicationStatement.EffectivePeriod.End.ToString("MM/dd/yyyy");
                         }
@@ -671,7 +667,7 @@ namespace TordeRix.Service
 
                     // EffectiveDateTime, when present, replaces the start date taken from
                     // EffectivePeriod.
-                    if (medicationStatement.EffectiveDateTime != null)
+                    if (medicationStatement.EffectiveDateTime != DateTime.MinValue)
                     {
                         data.EffectiveStart = medicationStatement.EffectiveDateTime.ToString("MM/dd/yyyy");
                     }

@@ -9,7 +9,6 @@ using Xamarin.Forms;
 using System.Threading.Tasks;
 using TordeRix.Webservice;
 using TordeRix.Global;
-using TordeRix.Interface;
 
 namespace TordeRix.Service
 {

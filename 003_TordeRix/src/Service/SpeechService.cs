@@ -57,7 +57,7 @@ namespace TordeRix.Service
                 // punctuation setting.
                 if (Recognizer == null)
                 {
-                    SpeechConfig config = SpeechConfig.FromSubscription(AzureConstants.RenbeliaSpeechSubscriptionKey, AzureConstants.RenbeliaSpeechSubscriptionRegion);
+                    SpeechConfig config = SpeechConfig.FromSubscription(AzureConstants.ChironSpeechSubscriptionKey, AzureConstants.ChironSpeechSubscriptionRegion);
 
                     config.EnableDictation();
                     // The value is sent as a query parameter on the service URI and is read from
@@ -113,7 +113,7 @@ namespace TordeRix.Service
         {
             MicAccessGranted = await DependencyService.Get<IMicrophoneService>().GetPermissionsAsync();
 
-            SpeechConfig config = SpeechConfig.FromSubscription(AzureConstants.RenbeliaSpeechSubscriptionKey, AzureConstants.RenbeliaSpeechSubscriptionRegion);
+            SpeechConfig config = SpeechConfig.FromSubscription(AzureConstants.ChironSpeechSubscriptionKey, AzureConstants.ChironSpeechSubscriptionRegion);
 
             config.EnableDictation();
             config.SetServiceProperty("punctuation", ConvertPunctuationSetting(), ServicePropertyChannel.UriQueryParameter);
@@ -129,7 +129,7 @@ namespace TordeRix.Service
         {
             stopRecognitionTaskCompletionSource = new TaskCompletionSource<int>();
 
-            var config = SpeechConfig.FromSubscription(AzureConstants.RenbeliaSpeechSubscriptionKey, AzureConstants.RenbeliaSpeechSubscriptionRegion);
+            var config = SpeechConfig.FromSubscription(AzureConstants.ChironSpeechSubscriptionKey, AzureConstants.ChironSpeechSubscriptionRegion);
             config.EnableDictation();
             
             using (var audioInput = AudioConfig.FromDefaultMicrophoneInput())
@@ -151,7 +151,7 @@ namespace TordeRix.Service
         {
             try
             {
-                var config = SpeechConfig.FromSubscription(AzureConstants.RenbeliaSpeechSubscriptionKey, AzureConstants.RenbeliaSpeechSubscriptionRegion);
+                var config = SpeechConfig.FromSubscription(AzureConstants.ChironSpeechSubscriptionKey, AzureConstants.ChironSpeechSubscriptionRegion);
                 config.EnableDictation();
                 recordstartsound.Play();
 

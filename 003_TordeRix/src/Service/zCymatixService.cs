@@ -1,6 +1,5 @@
 using Microsoft.CognitiveServices.Speech;
 using Newtonsoft.Json;
-using TordeRix.Interfaces;
 using TordeRix.Models;
 using System;
 using System.Net.Http;

@@ -107,7 +107,7 @@ namespace TordeRix.ViewModels
                 UserDialogs.Instance.ShowLoading();
                 // ConfigureAwait(true) keeps the continuation on the UI context, which the
                 // property setters and dialogs below rely on.
-                rest_Response = await WebService.GetData($"Chat/GetAssignedUser?Id={Group.Id.ToString()}").ConfigureAwait(true);
+                rest_Response = await WebService.GetData($"Chat/GetAssignedUser?Id={Group.Id.ToString()}", true).ConfigureAwait(true);
                 if (rest_Response != null)
                 {
                     if (rest_Response.status_code == 200)
@@ -254,7 +254,7 @@ namespace TordeRix.ViewModels
                 UserDialogs.Instance.ShowLoading();
                 // The search text is placed in the query string as typed, with no URL encoding, so
                 // characters such as & or # change the request.
-                rest_Response = await WebService.GetData($"Chat/SearchUser?searchTerm={SearchUserText}").ConfigureAwait(true);
+                rest_Response = await WebService.GetData($"Chat/SearchUser?searchTerm={SearchUserText}", true).ConfigureAwait(true);
                 if (rest_Response != null)
                 {
                     if (rest_Response.status_code == 200)
@@ -328,7 +328,7 @@ namespace TordeRix.ViewModels
                     {
                         UserDialogs.Instance.ShowLoading();
                         Url = $"Chat/RemoveAssignedUser?Id={userAndGroupModel.Id}";
-                        rest_Response = await WebService.DeleteData(null, Url).ConfigureAwait(true);
+                        rest_Response = await WebService.DeleteData(null, Url, true).ConfigureAwait(true);
                         if (rest_Response != null)
                         {
                             if (rest_Response.status_code == 200)
@@ -404,7 +404,7 @@ namespace TordeRix.ViewModels
                     });
                     UserDialogs.Instance.ShowLoading();
                     Url = $"Chat/AssignedGroup";
-                    rest_Response = await WebService.PostData(reqModel, Url).ConfigureAwait(true);
+                    rest_Response = await WebService.PostData(reqModel, Url, true).ConfigureAwait(true);
                     if (rest_Response != null)
                     {
                         if (rest_Response.status_code == 200)
@@ -476,7 +476,7 @@ namespace TordeRix.ViewModels
                     {
                         UserDialogs.Instance.ShowLoading();
                         Url = $"Chat/RemoveGroup?Id={Group.Id}";
-                        rest_Response = await WebService.DeleteData(null, Url).ConfigureAwait(true);
+                        rest_Response = await WebService.DeleteData(null, Url, true).ConfigureAwait(true);
                         if (rest_Response != null)
                         {
                             if (rest_Response.status_code == 200)

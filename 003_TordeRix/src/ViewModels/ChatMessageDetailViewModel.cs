@@ -15,8 +15,8 @@ using Xamarin.Forms;
 namespace TordeRix.ViewModels
 {
     /// <summary>
-    /// A text message that also records the chat kind and the sender id as text; only history rows
-    /// fill these two fields.
+    /// A text message that also records the chat kind and the sender id as text; history rows fill
+    /// both, a sent message fills the sender id.
     /// </summary>
     public class CustomTextMessage : TextMessage
     {
@@ -184,7 +184,7 @@ namespace TordeRix.ViewModels
 
                 // The history query uses the partner's id, or the group id for groups, as
                 // receiverId, with the chat type as a bool.
-                rest_Response = await WebService.GetData($"Chat/ChatHistory?senderId={Constant.LoginModel.userId.ToString()}&receiverId={Id}&chatType={ChaType}").ConfigureAwait(true);
+                rest_Response = await WebService.GetData($"Chat/ChatHistory?senderId={Constant.LoginModel.userId.ToString()}&receiverId={Id}&chatType={ChaType}", true).ConfigureAwait(true);
                 if (rest_Response != null)
                 {
                     if (rest_Response.status_code == 200)
@@ -290,7 +290,7 @@ namespace TordeRix.ViewModels
             try
             {
                 UserDialogs.Instance.ShowLoading();
-                rest_Response = await WebService.GetData($"Chat/GetAssignedUser?Id={Id.ToString()}").ConfigureAwait(true);
+                rest_Response = await WebService.GetData($"Chat/GetAssignedUser?Id={Id.ToString()}", true).ConfigureAwait(true);
                 if (rest_Response != null)
                 {
                     if (rest_Response.status_code == 200)
@@ -345,7 +345,8 @@ namespace TordeRix.ViewModels
                         {
                             Author = new Author { Name = CurrentUser.Name },
                             Text = Msg,
-                            DateTime = DateTime.Now
+                            DateTime = DateTime.Now,
+                            senderID = Constant.LoginModel.userId.ToString()
                         });
                         MessagingCenter.Send<object, string>((object)"RefreshChat", "RefreshChat", "refresh");
                     }

@@ -9,6 +9,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using TordeRix.Global;
+using Patient = TordeRix.Models.Patient;
 
 namespace TordeRix.ViewModels
 {

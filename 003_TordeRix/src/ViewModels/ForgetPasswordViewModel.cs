@@ -13,7 +13,6 @@ namespace TordeRix.ViewModels
     using Syncfusion.XForms.Buttons;
     using System.Threading.Tasks;
     using Xamarin.Forms;
-    using static TordeRix.Service.LoginService;
 
     /// <summary>
     /// Checks that an e-mail is known to the service, then opens password recovery with the user

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using TordeRix.ExtensionMethods;
 using TordeRix.Global;
 using TordeRix.Models;
 using TordeRix.Popups;
@@ -575,7 +574,7 @@ namespace TordeRix.ViewModels
             }
         }
         /// <summary>
-        /// Sorts the list on show: 1 by room, 2 by last name, 3 by arrival time, 4 by priority. The
+        /// Sorts the list on show: 1 by room, 2 by arrival time, 3 by last name, 4 by priority. The
         /// parameter must be a boxed int, or the cast throws. Any other number leaves list null,
         /// and the collection constructor then throws. Both cases end in the empty catch, so
         /// Patients stays unchanged.
@@ -592,10 +591,10 @@ namespace TordeRix.ViewModels
                         list = Patients.ToList().OrderBy(x => x.RoomId, new SemiNumericComparer()).ToList();
                         break;
                     case 2:
-                        list = Patients.ToList().OrderBy(x => x.LastName).ToList();
+                        list = Patients.ToList().OrderBy(x => x.ArrivalDateTime).ToList();
                         break;
                     case 3:
-                        list = Patients.ToList().OrderBy(x => x.ArrivalDateTime).ToList();
+                        list = Patients.ToList().OrderBy(x => x.LastName).ToList();
                         break;
                     case 4:
                         // Must run before the sort, because the priority key is only set here.
@@ -692,6 +691,10 @@ namespace TordeRix.ViewModels
                                 TotalPatient = AllPatients.Count;
                                 WaitingListCount = AllPatients.Where(x => x.RoomId == "WR"
                                                      && x.UserId != Constant.LoginModel.userId).ToList().Count;
+                                // Also kept on the device, where a voice command finds the patient of a room (LUISService).
+                                foreach (var stored in await App.Database.GetPatientsAsync())
+                                    await App.Database.DeletePatientsAsync(stored);
+                                await App.Database.InsertPatientsAsync(ResponseModel.result);
                             }
                             else
                             {

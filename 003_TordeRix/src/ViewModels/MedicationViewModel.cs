@@ -2,6 +2,7 @@ using Acr.UserDialogs;
 using Newtonsoft.Json;
 using TordeRix.Global;
 using TordeRix.Models;
+using TordeRix.Service;
 using Syncfusion.SfChat.XForms;
 using System;
 using System.Collections.Generic;
@@ -36,32 +37,10 @@ namespace TordeRix.ViewModels
         async System.Threading.Tasks.Task GetMedicationsAsync()
         {
             UserDialogs.Instance.ShowLoading();
-            SubResponseModel<List<MedicationModel>> response = JsonConvert.DeserializeObject<SubResponseModel<List<MedicationModel>>>("{'statusCode': 200,'result': [\n" +
-                "                            {\n" +
-                "                                        'id': 0,\n" +
-                "                              'name': '3 ML insulin glargine 100 UNT/ML Pen Injector',\n" +
-                "                              'dosage': 'Inject 5 Units under the skin daily at bedtime.',\n" +
-                "                              'source': null,\n" +
-                "                              'dateAsserted': '3/22/2021 3:10:11 AM',\n" +
-                "                              'status': 'active',\n" +
-                "                              'effectiveStart': '03/22/2011',\n" +
-                "                              'effectiveEnd': null\n" +
-                "                            },\n" +
-                "                            {\n" +
-                "                                        'id': 0,\n" +
-                "                              'name': '3 ML insulin aspart, human 100 UNT/ML Pen Injector',\n" +
-                "                              'dosage': 'Inject 4 units under the skin with daily lunch and dinner.',\n" +
-                "                              'source': null,\n" +
-                "                              'dateAsserted': '3/22/2021 3:10:11 AM',\n" +
-                "                              'status': 'active',\n" +
-                "                              'effectiveStart': '03/22/2011',\n" +
-                "                              'effectiveEnd': null\n" +
-                "                            }\n" +
-                "                          ],\n" +
-                "                          'responseMessage': 'Success'\n" +
-                "             }");
-
-            NewMedicationtList = new ObservableCollection<MedicationModel>(response.result);
+            // FHIR MedicationStatement search; GetMedications fills FHIRTools.CreateMedicationData and
+            // returns null (leaving that list as it was) when the patient has none.
+            TextResults = await new FHIRTools().GetMedications(new SearchParams { PatientID = currentPatient.PatientId });
+            NewMedicationtList = TextResults != null ? FHIRTools.CreateMedicationData : new ObservableCollection<MedicationModel>();
             if (NewMedicationtList != null)
             {
                 if (NewMedicationtList.Count == 0)

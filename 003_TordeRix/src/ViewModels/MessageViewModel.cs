@@ -408,7 +408,7 @@ namespace TordeRix.ViewModels
 
                 if (value != null)
                 {
-                    Navigation.PushAsync(new ChatMessageDetailPage(value.userId.ToString(), value.fullName, ChatType: true));
+                    Navigation.PushAsync(new ChatMessageDetailPage(value.userId.ToString(), value.fullName, chaType: true));
                     SelectedUser = null;
                 }
             }

@@ -10,6 +10,7 @@ using TordeRix.Resources;
 using TordeRix.Views;
 using TordeRix.Webservice;
 using Xamarin.Forms;
+using Patient = TordeRix.Models.Patient;
 
 namespace TordeRix.ViewModels
 {

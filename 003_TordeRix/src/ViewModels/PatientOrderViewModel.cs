@@ -8,7 +8,6 @@ using Xamarin.Forms;
 using Rg.Plugins.Popup.Services;
 using static TordeRix.Views.PatientOrderPage;
 using TordeRix.Models;
-using TordeRix.Services;
 using TordeRix.Views;
 using TordeRix.Global;
 using TordeRix.Popups;
@@ -300,13 +299,13 @@ namespace TordeRix.ViewModels
             GotoSearchCommand = new Command(async () => { await GotoSearchAsync(); });
 
             BindOrderList();
-            // Orders are loaded here only when a current patient is set globally. The two tasks
-            // run in parallel, so the second can read patient before the first has assigned it.
+            // Orders are loaded here only when a current patient is set globally. patient is set
+            // before the two parallel tasks start, since the second reads it.
             if (Constant.currentPatient != null)
             {
+                patient = Constant.currentPatient;
                 Task.Run(async () =>
                 {
-                    patient = Constant.currentPatient;
                     PageTitle = patient.FullName;
                 });
 

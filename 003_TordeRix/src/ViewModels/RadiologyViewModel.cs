@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Acr.UserDialogs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using TordeRix.DBHelper;
 using TordeRix.Global;
 using TordeRix.Models;
 using TordeRix.Models.Fhir;

@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using Acr.UserDialogs;
 using Newtonsoft.Json;
-using TordeRix.DBHelper;
 using TordeRix.Global;
 using TordeRix.Models;
 using TordeRix.Models.Fhir;

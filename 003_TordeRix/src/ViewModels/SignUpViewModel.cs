@@ -1,6 +1,5 @@
 using Acr.UserDialogs;
 using Newtonsoft.Json;
-using TordeRix.DBHelper;
 using TordeRix.Global;
 using TordeRix.Models;
 using TordeRix.Resources;

@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using Xamarin.Forms;
 using TordeRix.Models;
 using System.Threading.Tasks;
-using TordeRix.Command;
 using TordeRix.Global;
 using Xamarin.Essentials;
 using TordeRix.Service;
@@ -23,7 +22,6 @@ using Microsoft.CognitiveServices.Speech;
 using Microsoft.CognitiveServices.Speech.Audio;
 using Microsoft.CognitiveServices.Speech.Transcription;
 using System.Threading.Tasks;
-using SignalR.Services;
 
 namespace TordeRix.ViewModels
 {

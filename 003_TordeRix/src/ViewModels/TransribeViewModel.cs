@@ -2,7 +2,6 @@ using System;
 using Xamarin.Forms;
 using TordeRix.Models;
 using System.Threading.Tasks;
-using TordeRix.Command;
 using TordeRix.Global;
 using Xamarin.Essentials;
 using TordeRix.Service;
@@ -20,7 +19,6 @@ using Microsoft.CognitiveServices.Speech;
 using Microsoft.CognitiveServices.Speech.Audio;
 using Microsoft.CognitiveServices.Speech.Transcription;
 using System.Threading.Tasks;
-using SignalR.Services;
 
 namespace TordeRix.ViewModels
 {

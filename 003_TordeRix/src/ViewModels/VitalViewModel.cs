@@ -282,7 +282,7 @@ namespace TordeRix.ViewModels
                 // popup.
                 TrendVitals = new ObservableCollection<ObservationModel>(vitalsList.Where(o => o.observationCode == ObservationCode).ToList());
 
-                ChartPopUp chart = new ChartPopUp(TrendVitals, true);
+                ChartPopUp chart = new ChartPopUp(TrendVitals, true, false);
                 await PopupNavigation.Instance.PushAsync(chart);
                 UserDialogs.Instance.HideLoading();
             }

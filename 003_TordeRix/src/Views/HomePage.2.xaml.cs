@@ -6,6 +6,8 @@ using Syncfusion.ListView.XForms;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
+using Application = Xamarin.Forms.Application;
+using NavigationPage = Xamarin.Forms.NavigationPage;
 
 namespace TordeRix.Views
 {
@@ -237,7 +239,7 @@ namespace TordeRix.Views
                 VerticalOptions = LayoutOptions.FillAndExpand,
                 ItemTemplate = new DataTemplate(CreatePatientItemTemplate)
             };
-            listView.SetValue(Layout.PaddingProperty, new Thickness(0));
+            listView.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0));
             listView.SetBinding(SfListView.ItemsSourceProperty, "Patients");
             listView.SetBinding(SfListView.TapCommandProperty, "SelectPatientCommand");
 

@@ -16,8 +16,7 @@ namespace TordeRix.Views
     public partial class HomePage : ContentPage, ICanHideBackButton
     {
         /// <summary>
-        /// Null unless the XAML sets a HomeViewModel as BindingContext; the constructor
-        /// dereferences it right after InitializeComponent.
+        /// The HomeViewModel that InitializeComponent (HomePage.2) sets as BindingContext.
         /// </summary>
         public HomeViewModel m_viewmodel => BindingContext as HomeViewModel;
         public bool HideBackButton { get; set; }

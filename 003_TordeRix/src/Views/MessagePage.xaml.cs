@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using TordeRix.CustomControls;
 using TordeRix.Global;
 using TordeRix.Models;
-using TordeRix.SQLite;
 using TordeRix.ViewModels;
 
 using ImageCircle.Forms.Plugin.Abstractions;

@@ -47,7 +47,7 @@ namespace TordeRix.Views
             }
             else if (m_txt.TabIndex == 3)
             {
-                txtF.Unfocus();
+                txtFo.Unfocus();
             }
             // Reads the view-model values rather than the sender's text, so verification runs
             // again on any later edit while all four stay filled.

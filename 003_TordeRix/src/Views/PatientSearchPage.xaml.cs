@@ -1,7 +1,5 @@
 using TordeRix.Converters;
 using TordeRix.CustomControls;
-using TordeRix.DI;
-using TordeRix.Dialogs;
 using TordeRix.Global;
 using TordeRix.ViewModels;
 using System;

@@ -1,9 +1,6 @@
 using Newtonsoft.Json;
 using TordeRix.ViewModels;
 using TordeRix.Views;
-using QiiQC;
-using QiiQC.Objects;
-using Syncfusion.SfListView.XForms;
 using TordeRix.Views;
 using Xamarin.Auth;
 using Xamarin.Forms;

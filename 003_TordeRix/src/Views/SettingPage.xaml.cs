@@ -1,11 +1,11 @@
 using TordeRix.Global;
-using TordeRix.Global.Localization;
 using TordeRix.ViewModels;
 using System;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
+using Application = Xamarin.Forms.Application;
 
 namespace TordeRix.Views
 {

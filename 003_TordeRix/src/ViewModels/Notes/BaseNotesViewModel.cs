@@ -352,11 +352,11 @@ namespace TordeRix.ViewModels.Notes
                     // "Note/AddNote", so the add endpoint receives a PUT.
                     if (IsEditView || noteId > 0)
                     {
-                        ServResponse = await WebService.PutData(CreatePostObj, Path, isNeedToken: true);
+                        ServResponse = await WebService.PutData(CreatePostObj, Path, Istoken: true);
                     }
                     else
                     {
-                        ServResponse = await WebService.PostData(CreatePostObj, Path, isNeedToken: true);
+                        ServResponse = await WebService.PostData(CreatePostObj, Path, Istoken: true);
                         UserDialogs.Instance.ShowLoading();
                     }
                    
@@ -434,7 +434,7 @@ namespace TordeRix.ViewModels.Notes
             {
                 UserDialogs.Instance.ShowLoading();
 
-                Rest_Response ServResponse = await WebService.GetData(string.Format("Note/GetNote?noteId={0}", noteId), isNeedToken: true);
+                Rest_Response ServResponse = await WebService.GetData(string.Format("Note/GetNote?noteId={0}", noteId), Istoken: true);
 
                 if (ServResponse != null)
                 {

@@ -190,7 +190,7 @@ namespace TordeRix.ViewModels.Notes
             try
             {
                 UserDialogs.Instance.ShowLoading();
-                var response = await WebService.GetData($"Note/GetNotesUserById?userId={LoginModel.userId}", true);
+                var response = await WebService.GetData($"Note/GetNotesUserById?userId={Global.Constant.LoginModel.userId}", true);
                 if (response != null)
                 {
                     if (response.status_code == 200)
@@ -261,7 +261,7 @@ namespace TordeRix.ViewModels.Notes
                    try
                 {
                     // Read-only users get the note in an alert instead of the edit page.
-                    if (CanReadOnly(userPermission.note))
+                    if (userPermission.note.CanReadOnly())
                     {
                         UserDialogs.Instance.Alert(note.title?.ToUpper() + "\n\n" + note.description);
                         // IsBusy is reset only on the paths shown; if the push is not reached,
@@ -316,7 +316,7 @@ namespace TordeRix.ViewModels.Notes
             {
                 int statusId = 3;
                 UserDialogs.Instance.ShowLoading();
-                var response = await WebService.GetData($"Note/GetNotesByStatusIdandUserId?userId={LoginModel.userId}&statusId={statusId}", true);
+                var response = await WebService.GetData($"Note/GetNotesByStatusIdandUserId?userId={Global.Constant.LoginModel.userId}&statusId={statusId}", true);
                 if (response != null)
                 {
                     if (response.status_code == 200)

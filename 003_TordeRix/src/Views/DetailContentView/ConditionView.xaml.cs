@@ -1,5 +1,4 @@
 using TordeRix.Models;
-using TordeRix.Utils;
 using TordeRix.ViewModels;
 using System.Collections.ObjectModel;
 using System.Linq;

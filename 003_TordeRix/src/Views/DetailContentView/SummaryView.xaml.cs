@@ -1,6 +1,5 @@
 using TordeRix.Global;
 using TordeRix.Models;
-using TordeRix.Services;
 using TordeRix.ViewModels;
 using System;
 using Xamarin.Essentials;

@@ -1,4 +1,3 @@
-using TordeRix.Farmeworks;
 using TordeRix.Global;
 using TordeRix.Models.Notes;
 using TordeRix.Resources;
@@ -14,7 +13,6 @@ using Acr.UserDialogs;
 using Plugin.Settings;
 using Microsoft.AppCenter.Analytics;
 using TordeRix.Service;
-using TordeRix.Helpers;
 
 namespace TordeRix.Views.Notes
 {

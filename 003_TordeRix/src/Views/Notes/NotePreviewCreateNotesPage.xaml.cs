@@ -1,8 +1,6 @@
 using TordeRix.CustomControls;
 using TordeRix.Global;
 using TordeRix.Models.Notes;
-using TordeRix.Popups.Rooming;
-using TordeRix.Popups.SSO;
 using TordeRix.Resources;
 using TordeRix.ViewModels.Notes;
 using System;

@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using static TordeRix.Global.Constant;
-using static TordeRix.Global.Enums;
 
 namespace TordeRix.Views.Notes
 {

@@ -10,6 +10,7 @@ using System.Text;
 using TordeRix.ViewModels.Notes;
 using TordeRix.CustomControls;
 using Xamarin.Forms;
+using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
 

@@ -1,5 +1,4 @@
 using TordeRix.ViewModels.OnBoarding;
-using TordeRix.ViewModels.UserDTO;
 using System;
 using Xamarin.CommunityToolkit.Effects;
 using Xamarin.CommunityToolkit.UI.Views;

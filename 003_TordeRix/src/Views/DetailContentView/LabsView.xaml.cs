@@ -1,0 +1,25 @@
+using System;
+using TordeRix.Global;
+using TordeRix.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace TordeRix.Views.DetailContentView
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class LabsView : ContentView
+    {
+        LabsViewModel v_model;
+        public LabsView()
+        {
+            InitializeComponent();
+            BindingContext = v_model = new LabsViewModel();
+        }
+
+        async void Lab_Tapped(object sender, EventArgs e)
+        {
+            // The row's parameter is its LOINC code; the trend of that lab opens in ChartPopUp.
+            await v_model.TrendObservationAsync(Constant.currentPatient.PatientId, Convert.ToString(((TappedEventArgs)e).Parameter));
+        }
+    }
+}

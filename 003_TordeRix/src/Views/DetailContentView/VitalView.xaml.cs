@@ -1,0 +1,25 @@
+using System;
+using TordeRix.Global;
+using TordeRix.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace TordeRix.Views.DetailContentView
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class VitalView : ContentView
+    {
+        VitalViewModel v_model;
+        public VitalView()
+        {
+            InitializeComponent();
+            BindingContext = v_model = new VitalViewModel();
+        }
+
+        async void Vital_Tapped(object sender, EventArgs e)
+        {
+            // The row's parameter is its LOINC code; the trend of that vital opens in ChartPopUp.
+            await v_model.VitalsTrendObservationAsync(Constant.currentPatient.PatientId, Convert.ToString(((TappedEventArgs)e).Parameter));
+        }
+    }
+}

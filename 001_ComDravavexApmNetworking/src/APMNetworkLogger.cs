@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Dravavex.Apm.Networking
 {

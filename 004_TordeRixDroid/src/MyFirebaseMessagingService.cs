@@ -10,7 +10,6 @@ using Android.Graphics;
 using Firebase.Messaging;
 using System.Linq;
 using WindowsAzure.Messaging;
-using TordeRix.Helper;
 using AndroidX.Core.App;
 using NotificationCompat = AndroidX.Core.App.NotificationCompat;
 using TordeRix.Models;
@@ -156,7 +155,7 @@ namespace TordeRix.Droid
             }
             catch (Exception ex)
             {
-                Log.Error("qiiqnotify", "Error registering device: " + ex.Message);
+                Android.Util.Log.Error("qiiqnotify", "Error registering device: " + ex.Message);
             }
         }
 

@@ -12,6 +12,15 @@ namespace Android.Content
 	[Register ("android/content/Context", DoNotGenerateAcw = true)]
 	public abstract class Context : Java.Lang.Object
 	{
+		/// <summary>Runtime permissions the device user has granted to the app.</summary>
+		internal static readonly HashSet<string> Granted = new HashSet<string> ();
+
+		public Android.Content.PM.Permission CheckSelfPermission (string permission)
+		{
+			lock (Granted)
+				return Granted.Contains (permission) ? Android.Content.PM.Permission.Granted : Android.Content.PM.Permission.Denied;
+		}
+
 		public virtual Android.Content.Res.Resources Resources { get; } = new Android.Content.Res.Resources ();
 
 		/// <summary>Creates the activity and calls its OnCreate (no saved state), as Android does for a started activity.</summary>
@@ -71,6 +80,8 @@ namespace Android.Content.Res
 
 namespace Android.Content.PM
 {
+	public enum Permission { Denied = -1, Granted = 0 }
+
 	[Flags]
 	public enum ConfigChanges { Orientation = 0x80, ScreenSize = 0x400 }
 }
@@ -180,6 +191,57 @@ namespace Android.Util
 			Console.Error.WriteLine ($"E/{tag}: {msg}");
 			return 0;
 		}
+	}
+}
+
+namespace Android
+{
+	public static class Manifest
+	{
+		public static class Permission
+		{
+			public const string RecordAudio = "android.permission.RECORD_AUDIO";
+		}
+	}
+}
+
+namespace Android.Webkit
+{
+	/// <summary>The app's web cookies (url → "name=value; ..." as Android's CookieManager holds them).</summary>
+	[Register ("android/webkit/CookieManager", DoNotGenerateAcw = true)]
+	public sealed class CookieManager : Java.Lang.Object
+	{
+		readonly Dictionary<string, string> cookies = new Dictionary<string, string> ();
+
+		public static CookieManager Instance { get; } = new CookieManager ();
+
+		public void SetCookie (string url, string value)
+		{
+			lock (cookies) cookies [url] = cookies.TryGetValue (url, out var old) ? old + "; " + value : value;
+		}
+
+		public string GetCookie (string url)
+		{
+			lock (cookies) return cookies.TryGetValue (url, out var v) ? v : null;
+		}
+
+		public bool HasCookies ()
+		{
+			lock (cookies) return cookies.Count > 0;
+		}
+
+		public void RemoveAllCookies (IValueCallback callback)
+		{
+			lock (cookies) cookies.Clear ();
+		}
+
+		public void Flush () { }
+	}
+
+	[Register ("android/webkit/ValueCallback", "", "")]
+	public interface IValueCallback : IJavaObject
+	{
+		void OnReceiveValue (Java.Lang.Object value);
 	}
 }
 

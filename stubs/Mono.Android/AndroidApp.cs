@@ -22,6 +22,27 @@ namespace Android.App
 
 		protected virtual void OnDestroy () { }
 
+		/// <summary>The device user's answer to a runtime permission request: true grants; default false (the user
+		/// dismisses the request, which Android reports as denied).</summary>
+		public static bool UserGrantsPermissions { get; set; }
+
+		/// <summary>Asks the user; the answer comes back later through OnRequestPermissionsResult.</summary>
+		public void RequestPermissions (string[] permissions, int requestCode)
+		{
+			bool grant = UserGrantsPermissions;
+			if (grant)
+				lock (Granted)
+					Granted.UnionWith (permissions);
+			var results = permissions.Select (_ => grant ? Android.Content.PM.Permission.Granted : Android.Content.PM.Permission.Denied).ToArray ();
+			var context = System.Threading.SynchronizationContext.Current;
+			if (context != null)
+				context.Post (_ => OnRequestPermissionsResult (requestCode, permissions, results), null);
+			else
+				System.Threading.ThreadPool.QueueUserWorkItem (_ => OnRequestPermissionsResult (requestCode, permissions, results));
+		}
+
+		public virtual void OnRequestPermissionsResult (int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
+
 		public virtual void Finish ()
 		{
 			if (IsFinishing)
@@ -97,6 +118,24 @@ namespace Android.App
 			=> new PendingIntent (intent, requestCode, flags);
 	}
 
+	public enum NotificationImportance
+	{
+		Default = 3,
+		High = 4,
+	}
+
+	[Register ("android/app/NotificationChannel", DoNotGenerateAcw = true)]
+	public sealed class NotificationChannel : Java.Lang.Object
+	{
+		public NotificationChannel (string id, string name, NotificationImportance importance)
+		{
+			Id = id; Name = name; Importance = importance;
+		}
+		public string Id { get; }
+		public string Name { get; }
+		public NotificationImportance Importance { get; }
+	}
+
 	[Register ("android/app/NotificationManager", DoNotGenerateAcw = true)]
 	public sealed class NotificationManager : Java.Lang.Object
 	{
@@ -113,7 +152,19 @@ namespace Android.App
 			lock (posted) posted.Clear ();
 		}
 
+		static readonly Dictionary<string, NotificationChannel> channels = new Dictionary<string, NotificationChannel> ();
+
 		public static NotificationManager FromContext (Context context) => instance;
+
+		public void CreateNotificationChannel (NotificationChannel channel)
+		{
+			lock (channels) channels [channel.Id] = channel;
+		}
+
+		public NotificationChannel GetNotificationChannel (string channelId)
+		{
+			lock (channels) return channels.TryGetValue (channelId, out var c) ? c : null;
+		}
 
 		public void Notify (int id, Notification notification)
 		{

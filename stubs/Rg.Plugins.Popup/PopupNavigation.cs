@@ -69,7 +69,7 @@ namespace Rg.Plugins.Popup.Services
 
         public IReadOnlyList<PopupPage> PopupStack { get { lock (stack) return stack.ToArray(); } }
 
-        public Task PushAsync(PopupPage page, bool animate = true) => Device.InvokeOnMainThreadAsync(() =>
+        public Task PushAsync(PopupPage page, bool animate = true) => OnMainThread(() =>
         {
             lock (stack)
                 if (stack.Contains(page)) throw new InvalidOperationException("The page has been pushed already.");
@@ -79,24 +79,38 @@ namespace Rg.Plugins.Popup.Services
             Pushed?.Invoke(this, new PopupNavigationEventArgs(page, animate));
         });
 
-        public Task PopAsync(bool animate = true) => Device.InvokeOnMainThreadAsync(() =>
+        public Task PopAsync(bool animate = true) => OnMainThread(() =>
         {
             var page = PopupStack.LastOrDefault() ?? throw new InvalidOperationException("No page in PopupStack.");
             Remove(page, animate);
         });
 
-        public Task PopAllAsync(bool animate = true) => Device.InvokeOnMainThreadAsync(() =>
+        public Task PopAllAsync(bool animate = true) => OnMainThread(() =>
         {
             if (PopupStack.Count == 0) throw new InvalidOperationException("No page in PopupStack.");
             foreach (var page in PopupStack.Reverse())
                 Remove(page, animate);
         });
 
-        public Task RemovePageAsync(PopupPage page, bool animate = true) => Device.InvokeOnMainThreadAsync(() =>
+        public Task RemovePageAsync(PopupPage page, bool animate = true) => OnMainThread(() =>
         {
             if (!PopupStack.Contains(page)) throw new InvalidOperationException("The page has not been pushed yet or has been removed already.");
             Remove(page, animate);
         });
+
+        static Task OnMainThread(Action action)
+        {
+            if (Device.IsInvokeRequired) return Device.InvokeOnMainThreadAsync(action);
+            try
+            {
+                action();
+                return Task.CompletedTask;
+            }
+            catch (Exception e)
+            {
+                return Task.FromException(e);
+            }
+        }
 
         void Remove(PopupPage page, bool animate)
         {

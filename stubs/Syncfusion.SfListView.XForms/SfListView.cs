@@ -35,8 +35,12 @@ namespace Syncfusion.ListView.XForms
 
     public class SwipeMessagingCenterBehavior : Behavior<SfListView> { }
 
-    public class SfListView : View
+    public class SfListView : View, IPaddingElement
     {
+        // Layout.PaddingProperty may be set on the list too (the app does); its change handler needs this interface.
+        void IPaddingElement.OnPaddingPropertyChanged(Thickness oldValue, Thickness newValue) { }
+        Thickness IPaddingElement.PaddingDefaultValueCreator() => default(Thickness);
+
         public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(nameof(ItemsSource), typeof(IEnumerable), typeof(SfListView), null,
             propertyChanged: (b, o, n) => ((SfListView)b).DataSource.Source = (IEnumerable)n);
         public static readonly BindableProperty SelectedItemProperty = BindableProperty.Create(nameof(SelectedItem), typeof(object), typeof(SfListView), null, BindingMode.TwoWay,

@@ -26,6 +26,7 @@ namespace Xamarin.Forms.Platform.Android
 		readonly List<Exception> unhandled = new List<Exception> ();
 		readonly ConditionalWeakTable<Page, object> hooked = new ConditionalWeakTable<Page, object> ();
 		List<Page> shown = new List<Page> ();
+		Page shownPage;
 		Application application;
 		int pending;
 
@@ -198,15 +199,19 @@ namespace Xamarin.Forms.Platform.Android
 		void Refresh ()
 		{
 			var before = shown;
-			shown = Chain (application).ToList ();
+			var chain = Chain (application).ToList ();
+			// A flyout page's menu page is on screen with it (in the drawer).
+			shown = chain.Concat (chain.OfType<FlyoutPage> ().Select (f => f.Flyout).Where (p => p != null)).ToList ();
 			foreach (var page in before.Where (p => !shown.Contains (p)))
 				page.SendDisappearing ();
 			foreach (var page in shown.Where (p => !before.Contains (p))) {
 				Hook (page);
+				// The page now has its native view: what it asked of the platform (alerts) goes out.
+				page.IsPlatformEnabled = true;
 				page.SendAppearing ();
 			}
-			if (before.LastOrDefault () != shown.LastOrDefault () && shown.Count > 0)
-				PageShown?.Invoke (shown [shown.Count - 1]);
+			if (chain.Count > 0 && chain [chain.Count - 1] != shownPage)
+				PageShown?.Invoke (shownPage = chain [chain.Count - 1]);
 		}
 
 		void Hook (Page page)

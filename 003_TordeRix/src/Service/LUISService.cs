@@ -2,22 +2,24 @@ using Microsoft.CognitiveServices.Speech;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Net.Http;
+using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using TordeRix.Global;
 using TordeRix.Models;
+using TordeRix.Models.Fhir;
 using TordeRix.ViewModels;
 using TordeRix.Views;
 using Xamarin.Forms;
+using Patient = TordeRix.Models.Patient;
 
 namespace TordeRix.Service
 {
     /// <summary>
-    /// Asks the language-understanding service ({server}luis/predict?q=text) for the intent of a
-    /// recognized phrase and acts on it: the labs or vitals of a patient (the one in the room named,
-    /// else the current one), a patient search by name, an order for a patient. A phrase that
-    /// matches no intent, or names no known patient, gives null and changes nothing.
+    /// Asks the language-understanding service (GET {server}luis/predict?q=text&amp;patientId=current)
+    /// for the intent of a recognized phrase and acts on it: the labs or vitals of a patient (the one
+    /// in the room or of the name said, else the current one), a patient search, orders for a
+    /// patient. A phrase that matches no intent, or no known patient, gives null and changes nothing.
     /// </summary>
     public class LUISService
     {
@@ -29,49 +31,54 @@ namespace TordeRix.Service
                 return null;
             try
             {
-                var body = await client.GetStringAsync(Constant.Server + "luis/predict?q=" + Uri.EscapeDataString(result.Text));
-                var luis = JObject.Parse(body);
+                var request = new HttpRequestMessage(HttpMethod.Get, Constant.Server + "luis/predict?q=" + Uri.EscapeDataString(result.Text)
+                    + "&patientId=" + Uri.EscapeDataString(patient?.PatientId ?? ""));
+                request.Headers.Authorization = new AuthenticationHeaderValue("bearer", Constant.Token);
+                var response = await client.SendAsync(request);
+                if (!response.IsSuccessStatusCode)
+                    return null;
+                var luis = JObject.Parse(await response.Content.ReadAsStringAsync());
                 var luisResult = new LUISResult
                 {
-                    SpeechRequest = result.Text,
-                    LuisIntent = (string)luis["topScoringIntent"]?["intent"],
-                    LuisDetail = body
+                    LuisIntent = (string)luis["LuisIntent"],
+                    LuisDetail = (string)luis["LuisDetail"],
+                    SpeechRequest = (string)luis["SpeechRequest"],
+                    LabsNextUrl = (string)luis["LabsNextUrl"],
+                    FhirBundle = luis["FhirBundle"]?.Type == JTokenType.Object ? Bundle.FromJson(luis["FhirBundle"].ToString()) : null,
+                    Vitals = luis["Vitals"]?.ToObject<List<ObservationModel>>(),
+                    Labs = luis["Labs"]?.ToObject<List<ObservationModel>>()
                 };
 
-                var room = Entity(luis, "room");
-                if (room != null)
-                    patient = await App.Database.GetPatientfromRoomAsync(room);
-                var fhirTools = new FHIRTools();
+                // The patient named by room or by name, as this device knows it (the home list).
+                var entities = luis["Entities"];
+                if (!string.IsNullOrEmpty((string)entities?["Room"]))
+                    patient = await App.Database.GetPatientfromRoomAsync((string)entities["Room"]);
+                else if (!string.IsNullOrEmpty((string)entities?["PatientId"]) && (string)entities["PatientId"] != patient?.PatientId)
+                    patient = await App.Database.GetPatientAsync((string)entities["PatientId"]);
 
                 switch (luisResult.LuisIntent)
                 {
-                    case "ShowLabs":
-                        if (patient == null)
+                    case "Labs":
+                        if (patient == null || luisResult.Labs == null)
                             return null;
-                        Constant.currentPatient = patient;
-                        luisResult.Labs = await fhirTools.SearchLUISLabs(new SearchParams { PatientID = patient.PatientId, ObservationType = "labs", ObservationCode = Entity(luis, "lab") });
                         await ShowPatient(patient, 2, "LabProcessLUIS", luisResult);
                         return luisResult;
-                    case "ShowVitals":
-                        if (patient == null)
+                    case "Vitals":
+                        if (patient == null || luisResult.Vitals == null)
                             return null;
-                        Constant.currentPatient = patient;
-                        luisResult.Vitals = await fhirTools.SearchVitals(new SearchParams { PatientID = patient.PatientId, ObservationType = "vitals" });
                         await ShowPatient(patient, 1, "VitalProcessLUIS", luisResult);
                         return luisResult;
-                    case "SearchPatient":
-                        luisResult.FhirBundle = await fhirTools.searchFHIR(new SearchParams { personName = Entity(luis, "name") });
+                    case "PatientSearch":
+                        if (luisResult.FhirBundle == null)
+                            return null;
                         await Device.InvokeOnMainThreadAsync(() =>
                             Constant.navigation.PushAsync(new PatientSearchPage(new PatientSearchViewModel(luisResult.FhirBundle))));
                         return luisResult;
-                    case "PlaceOrder":
-                        if (patient == null || Entity(luis, "order") == null)
+                    case "Orders":
+                        var orders = entities?["Orders"]?.ToObject<List<PatientOrders>>();
+                        if (patient == null || orders == null || orders.Count == 0)
                             return null;
-                        Enum.TryParse(Entity(luis, "category"), true, out CategoryCode category);
-                        var orders = new List<PatientOrders>
-                        {
-                            new PatientOrders { OrderName = Entity(luis, "order"), PatientId = patient.PatientId, Category = (int)category }
-                        };
+                        orders.ForEach(o => o.PatientId = patient.PatientId);
                         Constant.currentPatient = patient;
                         await Device.InvokeOnMainThreadAsync(() =>
                             Constant.navigation.PushAsync(new PatientOrderPage(new PatientOrderViewModel(patient, orders), patient)));
@@ -95,6 +102,7 @@ namespace TordeRix.Service
         {
             await Device.InvokeOnMainThreadAsync(async () =>
             {
+                Constant.currentPatient = patient;
                 Constant.SelectedTabIndex = tab;
                 Constant.IsSearchNLP = true;
                 var page = new PatientDetailPage(patient);
@@ -103,8 +111,5 @@ namespace TordeRix.Service
                 MessagingCenter.Send<object, LUISResult>(this, message, luisResult);
             });
         }
-
-        static string Entity(JObject luis, string type) =>
-            (string)luis["entities"]?.FirstOrDefault(e => (string)e["type"] == type)?["entity"];
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -36,9 +37,10 @@ namespace TordeRix.Views
                 this.FadeTo(0.3, 1000, Easing.SpringIn);
                 Device.StartTimer(TimeSpan.FromMilliseconds(1000), () =>
                 {
-                    // Timers are not cancelled, so after a tap skip this still pushes another
-                    // LoginPage.
-                    Navigation.PushAsync(new LoginPage(false), false);
+                    // After a tap skip the sign-in page is already shown, so only a splash still
+                    // on top pushes it.
+                    if (Navigation.NavigationStack.LastOrDefault() == this)
+                        Navigation.PushAsync(new LoginPage(false), false);
 
                     return false;
                 });

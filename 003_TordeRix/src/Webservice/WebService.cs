@@ -321,9 +321,9 @@ namespace TordeRix.Webservice
 
             var data = token.Substring(iFrom, iTo - iFrom);
 
-            // Pads to a multiple of 4 for FromBase64String. For example, a 10-character segment
-            // gets two '='. Characters that are URL-safe in base64 ('-', '_') are not mapped back,
-            // so such payloads fail to decode.
+            // The segment is base64url: its URL-safe characters ('-', '_') are mapped back, then it is
+            // padded to a multiple of 4 for FromBase64String (a 10-character segment gets two '=').
+            data = data.Replace('-', '+').Replace('_', '/');
             while (data.Length % 4 != 0)
             {
                 data += '=';

@@ -5,7 +5,7 @@ namespace TordeRix.Models.Notes
     /// <summary>
     /// The sections of a note besides the HPI. Each holds its text and who stamped it when.
     /// </summary>
-    public class NoteSection
+    public class NoteSectionModel
     {
         public string Description { get; set; }
         public DateTime CreatedDate { get; set; }
@@ -14,19 +14,19 @@ namespace TordeRix.Models.Notes
         public string UpdatedBy { get; set; }
     }
 
-    public class PastHistory : NoteSection
+    public class PastHistory : NoteSectionModel
     {
     }
 
-    public class ReviewOfSystem : NoteSection
+    public class ReviewOfSystem : NoteSectionModel
     {
     }
 
-    public class PhysicalExam : NoteSection
+    public class PhysicalExam : NoteSectionModel
     {
     }
 
-    public class AssessmentAndPlan : NoteSection
+    public class AssessmentAndPlan : NoteSectionModel
     {
         public string Disposition { get; set; }
     }

@@ -38,7 +38,7 @@ namespace Com.Dravavex.Library.Core.Eventbus.Eventpublisher {
 		protected AbstractEventPublisher (IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.dravavex.library.core.eventbus.eventpublisher']/class[@name='AbstractEventPublisher']/constructor[@name='AbstractEventPublisher' and count(parameter)=0]"
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public AbstractEventPublisher () : base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer) {
+		public unsafe AbstractEventPublisher () : base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer) {
 			// Handle is already non-zero when the Java side created this object first and is now
 			// activating its managed peer; creating a second Java instance here would leave two
 			// Java objects behind one wrapper.

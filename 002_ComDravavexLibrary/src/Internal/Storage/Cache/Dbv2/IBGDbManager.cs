@@ -72,7 +72,7 @@ namespace Com.Dravavex.Library.Internal.Storage.Cache.Dbv2
     /// The Register connector is empty, so Java cannot route this getter to managed code. Every
     /// read makes a fresh JNI call.
     /// </summary>
-    public static IBGDbManager Instance {
+    public static unsafe IBGDbManager Instance {
         [Register("getInstance",
             "()Lcom/dravavex/library/internal/storage/cache/dbv2/IBGDbManager;",
             "")] get {

@@ -1,0 +1,39 @@
+// Binding type the first commit uses but holds no file for, written as the binding generator writes it. __TypeRegistrations maps its Java name to it.
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Dravavex.Library.Core.Eventbus.Eventpublisher {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.dravavex.library.core.eventbus.eventpublisher']/class[@name='Subscriber.DefaultImpls']"
+	[global::Android.Runtime.Register ("com/dravavex/library/core/eventbus/eventpublisher/Subscriber$DefaultImpls", DoNotGenerateAcw=true)]
+	public sealed partial class SubscriberDefaultImpls : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/dravavex/library/core/eventbus/eventpublisher/Subscriber$DefaultImpls", typeof (SubscriberDefaultImpls));
+
+		internal static new IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal SubscriberDefaultImpls (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}

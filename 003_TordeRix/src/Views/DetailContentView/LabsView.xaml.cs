@@ -14,6 +14,8 @@ namespace TordeRix.Views.DetailContentView
         {
             InitializeComponent();
             BindingContext = v_model = new LabsViewModel();
+            // A voice command (LUISService) hands its labs here; HomePage unsubscribes on appearing.
+            MessagingCenter.Subscribe<object, Service.LUISResult>("LabProcessLUIS", "LabProcessLUIS", (s, r) => BindingContext = v_model = new LabsViewModel(r));
         }
 
         async void Lab_Tapped(object sender, EventArgs e)

@@ -14,6 +14,8 @@ namespace TordeRix.Views.DetailContentView
         {
             InitializeComponent();
             BindingContext = v_model = new VitalViewModel();
+            // A voice command (LUISService) hands its vitals here; HomePage unsubscribes on appearing.
+            MessagingCenter.Subscribe<object, Service.LUISResult>("VitalProcessLUIS", "VitalProcessLUIS", async (s, r) => await v_model.ProcessLUIS(r));
         }
 
         async void Vital_Tapped(object sender, EventArgs e)

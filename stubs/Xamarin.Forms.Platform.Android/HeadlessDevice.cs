@@ -202,6 +202,10 @@ namespace Xamarin.Forms.Platform.Android
 			var chain = Chain (application).ToList ();
 			// A flyout page's menu page is on screen with it (in the drawer).
 			shown = chain.Concat (chain.OfType<FlyoutPage> ().Select (f => f.Flyout).Where (p => p != null)).ToList ();
+			// The platform gives the main page the whole screen (pages read their Height from it).
+			var root = application?.MainPage;
+			if (root != null && root.Bounds.Size != Device.Info.ScaledScreenSize)
+				root.Layout (new Rectangle (Point.Zero, Device.Info.ScaledScreenSize));
 			foreach (var page in before.Where (p => !shown.Contains (p)))
 				page.SendDisappearing ();
 			foreach (var page in shown.Where (p => !before.Contains (p))) {

@@ -1,12 +1,12 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
 using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.CognitiveServices.Speech;
-using Rg.Plugins.Popup.Services;
 using Syncfusion.ListView.XForms;
 using TordeRix.Models;
 using TordeRix.Popups;
@@ -26,10 +26,21 @@ namespace TordeRix.Tests
     /// <summary>The clinical notes jobs (issue 9).</summary>
     public class NotesTests
     {
+        static int dialogsBefore;
+
+        /// <summary>The dialogs shown since the user logged in.</summary>
+        static IEnumerable<ShownDialog> Dialogs => UserDialogs.Shown.Skip(dialogsBefore);
+
+        static async Task LoginAsync((string, string) user)
+        {
+            await StartAsync();
+            await Driver.LoginAsync(user);
+            dialogsBefore = UserDialogs.Shown.Length;
+        }
+
         /// <summary>The user logged in: the notes page and its list once it shows these note ids.</summary>
         static async Task<(NotesPage, SfListView)> NotesAsync((string, string) user, string ids)
         {
-            await StartAsync();
             await LoginAsync(user);
             var page = Assert.IsType<NotesPage>(Chain().Last());
             var list = Named<SfListView>("listView", page);
@@ -45,12 +56,12 @@ namespace TordeRix.Tests
             return await SectionAsync<CreateNotesPage>(Stored(noteId).description);
         }
 
-        /// <summary>Waits for the section page and for its editor to hold the stored text.</summary>
+        /// <summary>Waits for the section page, its note loaded and its editor holding the stored text.</summary>
         static async Task<BaseNotesViewModel> SectionAsync<T>(string text) where T : Page
         {
             var page = await WaitForPage<T>();
             var vm = (BaseNotesViewModel)page.BindingContext;
-            await Until(() => vm.EditorText == text && !UserDialogs.IsLoading);
+            await Until(() => vm.EditorText == text && vm.CreateNotePopModel.noteId == vm.noteId && !UserDialogs.IsLoading);
             return vm;
         }
 
@@ -72,7 +83,7 @@ namespace TordeRix.Tests
         /// <summary>The user leaves the field: it gets and then loses the focus, as a platform reports it.</summary>
         static Task Leave(VisualElement field) => OnMain(() =>
         {
-            var key = (BindablePropertyKey)typeof(VisualElement).GetField("IsFocusedPropertyKey", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var key = (BindablePropertyKey)typeof(VisualElement).GetField("IsFocusedPropertyKey", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             ((IElementController)field).SetValueFromRenderer(key, true);
             ((IElementController)field).SetValueFromRenderer(key, false);
         });
@@ -105,7 +116,7 @@ namespace TordeRix.Tests
             await AddNote();
             await SectionAsync<CreateNotesPage>(Stored(2).description);
             Assert.Equal("4", Named<Entry>("RoomNo").Text);
-            Assert.Contains(UserDialogs.Shown, d => d.Kind == "Toast" && d.Message == "This is last drafted note.");
+            Assert.Contains(Dialogs, d => d.Kind == "Toast" && d.Message == "This is last drafted note.");
         }
 
         [Fact]
@@ -115,7 +126,7 @@ namespace TordeRix.Tests
             Stored(2).status = 0;
 
             await AddNote();
-            var vm = await SectionAsync<CreateNotesPage>(null);
+            var vm = (CreateNotesViewModel)(await WaitForPage<CreateNotesPage>()).BindingContext;
             await Until(() => vm.noteId > 0 && !vm.IsBusy);
             Assert.Equal(3, Stored(vm.noteId).status);
 
@@ -165,7 +176,7 @@ namespace TordeRix.Tests
             var vm = await SectionAsync<ROSCreateNotesPage>("Negative except as in HPI.");
 
             await Click(ButtonWith(" Normal ROS"));
-            await Until(() => UserDialogs.Shown.Any(d => d.Kind == "Confirm"));
+            await Until(() => Dialogs.Any(d => d.Kind == "Confirm"));
             Assert.Equal("Negative except as in HPI.", vm.EditorText);
 
             UserDialogs.ConfirmAnswer = true;
@@ -196,8 +207,9 @@ namespace TordeRix.Tests
             await ToSection("Preview");
             var preview = await WaitForPage<NotePreviewCreateNotesPage>();
             var vm = (PreviewCreateNotesViewModel)preview.BindingContext;
-            await Until(() => vm.toShowDiscardDraft && !UserDialogs.IsLoading);
-            Assert.Equal(Stored(2).PhysicalExam.Description, LabelWith("Swelling over the lateral malleolus.").Text);
+            await Until(() => vm.toShowDiscardDraft && vm.CreateNotePopModel.noteId == 2 && !UserDialogs.IsLoading);
+            Assert.Contains(All<Label>(), l => l.Text == "Swelling over the lateral malleolus.");
+            Assert.Null(vm.AssessmentAndPlanDescription);
 
             UserDialogs.ConfirmAnswer = true;
             await Tap((View)LabelWith(" Discard ").Parent);
@@ -221,7 +233,6 @@ namespace TordeRix.Tests
         [Fact]
         public async Task PatientQuickNoteIsKeptOnTheDevice()
         {
-            await StartAsync();
             await LoginAsync(Alice);
             var home = Assert.IsType<HomePage>(Chain().Last());
             var patients = All<SfListView>(home).Single();
@@ -231,11 +242,19 @@ namespace TordeRix.Tests
             await OnMain(() => ((HomeViewModel)home.BindingContext).AddTappedCommand.Execute(maria));
             await Until(() => Shown is PatientMoreInfoPopup);
             await Tap(LabelWith("Create Notes"));
-            var page = await WaitForPage<CreateNotePage>();
+            await WaitForPage<CreateNotePage>();
             await Tap((View)Named<Image>("EditNote").Parent);
             await Type(Named<Editor>("NotesEditor"), "Call family at 5 pm.");
+            await Until(() => Task.Run(() => App.Database.GetCreatedNotesAsync(maria.Id)).Result.SingleOrDefault()?.createdNotes == "Call family at 5 pm.");
 
-            await Until(() => App.Database.GetCreatedNotesAsync(maria.Id).Result.SingleOrDefault()?.createdNotes == "Call family at 5 pm.");
+            await Back();
+            await WaitForPage<HomePage>();
+            await OnMain(() => ((HomeViewModel)home.BindingContext).AddTappedCommand.Execute(maria));
+            await Until(() => Shown is PatientMoreInfoPopup);
+            await Tap(LabelWith("Create Notes"));
+            await WaitForPage<CreateNotePage>();
+            await Until(() => Named<Editor>("NotesEditor").Text == "Call family at 5 pm.");
+            Assert.Equal("Maria Lopez", ((CreateNoteViewModel)Shown.BindingContext).PageTitle);
         }
 
         [Fact]
@@ -252,6 +271,40 @@ namespace TordeRix.Tests
 
             await Until(() => Store.WebSignIns.Any(w => w.Code == "web-session-42" && w.UserId == 2));
             await WaitForPage<NotesPage>();
+        }
+
+        [Fact]
+        public async Task ReadOnlyUserReadsNoteInAlertAndCannotAddOrDelete()
+        {
+            var (page, list) = await NotesAsync(Olivia, "3");
+
+            Assert.False(Named<ImageButton>("AddNotesBtn", page).IsVisible);
+            Assert.Null(await OnMain(() => list.Swipe(Rows(list).Single())));
+            await OnMain(() => list.Tap(Rows(list).Single()));
+            await Until(() => Dialogs.Any(d => d.Kind == "Alert"));
+            Assert.Equal("HEADACHE\n\n" + Stored(3).description, Dialogs.Single(d => d.Kind == "Alert").Message);
+            Assert.Same(page, Shown);
+        }
+
+        [Fact]
+        public async Task DeleteNotConfirmedKeepsNoteAndClosesSwipe()
+        {
+            var (_, list) = await NotesAsync(Noah, "2 1");
+
+            await Tap(await OnMain(() => list.Swipe(Rows(list).Single(n => n.noteId == 1))));
+            await Until(() => list.SwipedItem == null);
+            Assert.Equal("2 1", Ids(list));
+            Assert.NotNull(Stored(1));
+        }
+        [Fact]
+        public async Task OfflineAddShowsNoInternetAndOpensNothing()
+        {
+            await NotesAsync(Noah, "2 1");
+            Plugin.Connectivity.CrossConnectivity.Current.IsConnected = false;
+
+            await AddNote();
+            await Until(() => Dialogs.Any(d => d.Kind == "Alert" && d.Message == "Internet not available"));
+            Assert.IsType<NotesPage>(Shown);
         }
     }
 }

@@ -117,17 +117,13 @@ namespace TordeRix.ViewModels
             try
             {
                 string HubToken = string.Empty;
+                await App.ConnectHub();
                 if (ChaType)
                 {
-                    // Only the one-to-one path calls App.ConnectHub; the group path calls into
-                    // App.hubConnection directly and needs it already connected.
-                    await App.ConnectHub();
                     // Cleared so names from an earlier group chat cannot be used in this
                     // one-to-one chat.
                     Constant.SelectedGroupUsers = null;
                     HubToken = await App.hubConnection.InvokeAsync<string>("Connect", Constant.LoginModel.userId.ToString(), "");
-                    // Each call adds another handler to the shared connection, so opening the chat
-                    // again can show every incoming message more than once.
                     App.hubConnection.On<string>("sendToUser", (message) =>
                     {
                         Messages.Add(new CustomTextMessage()

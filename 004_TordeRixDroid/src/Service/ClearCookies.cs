@@ -7,7 +7,7 @@ using Xamarin.Forms;
 namespace TordeRix.Droid.Service
 {
     /// <summary>
-    /// Removes the web cookies of the app (used when the user signs out).
+    /// Removes the web cookies of the app, so the EMR sign-in starts without an earlier session.
     /// </summary>
     public class ClearCookies : IClearCookies
     {

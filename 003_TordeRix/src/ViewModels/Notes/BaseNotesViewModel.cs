@@ -578,9 +578,7 @@ namespace TordeRix.ViewModels.Notes
                 }
 
 
-                // The popup preview is assembled from the stored model, except that
-                // AssessmentAndPlan takes the live EditorText. This reflects the editor only when
-                // the current section is AP.
+                // The popup preview is assembled from the stored model.
                 CreateNotesPopupModel EditSectionModel = new CreateNotesPopupModel();
 
                 CreateNotePagePopup popup = new CreateNotePagePopup(new CreateNotesPopupModel
@@ -592,7 +590,7 @@ namespace TordeRix.ViewModels.Notes
                     ROS = new ReviewOfSystem() { Description = CreateNotePopModel.ReviewOfSystem?.Description },
                     PhysicalExam = new PhysicalExam() { Description = CreateNotePopModel.PhysicalExam?.Description },
                     PastHistory = new PastHistory() { Description = CreateNotePopModel.PastHistory?.Description },
-                    AssessmentAndPlan = new AssessmentAndPlan() { Description = EditorText },
+                    AssessmentAndPlan = new AssessmentAndPlan() { Description = CreateNotePopModel.AP?.Description },
                     isEditView = IsEditView,
                     status = noteStatusId
                 });

@@ -42,11 +42,11 @@ namespace TordeRix.Views.Notes
                     // keeps running.
                     if (hubConnection != null && hubConnection.State == HubConnectionState.Connected)
                     {
+                        // Set before the send is queued, so later scan results are dropped, only the
+                        // first code is sent, and the finally below closes the page.
+                        scanFinished = true;
                         Device.BeginInvokeOnMainThread(async () =>
                         {
-                            // Set before the send is awaited, so scan results that arrive while it
-                            // is pending are dropped and only the first code is sent.
-                            scanFinished = true;
                             // Argument order is token, user id as text, then the scanned code.
                             await hubConnection.InvokeAsync("SendMessage", Constant.Token, Constant.LoginModel.userId.ToString(), result.Text.ToString());
                             return;

@@ -77,8 +77,11 @@ namespace TordeRix.Tests
             await Type(EntryWith("Enter Password"), user.Password);
             await Click(ButtonWith("Sign In"));
             await Until(() => Chain().OfType<MainPage>().Any(), 20);
-            await Headless.WaitIdleAsync();
+            await Idle();
         }
+
+        /// <summary>Waits until the main thread has no work queued, or at most a few seconds when a page keeps it busy.</summary>
+        public static Task Idle() => Task.WhenAny(Headless.WaitIdleAsync(), Task.Delay(TimeSpan.FromSeconds(5)));
 
         /// <summary>The pages from the main page down to the one shown, popups on top.</summary>
         public static List<Page> Chain()
@@ -117,7 +120,7 @@ namespace TordeRix.Tests
         public static async Task<T> WaitForPage<T>(int seconds = 15) where T : Page
         {
             await Until(() => Shown is T, seconds);
-            await Headless.WaitIdleAsync();
+            await Idle();
             return (T)Shown;
         }
 
@@ -156,7 +159,7 @@ namespace TordeRix.Tests
                 foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>())
                     tap.SendTapped(view);
             });
-            await Headless.WaitIdleAsync();
+            await Idle();
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,6 +38,13 @@ namespace TordeRix.Tests
         static List<Patient> Rows(SfListView list) => ((IEnumerable)list.ItemsSource).Cast<Patient>().ToList();
         static string Ids(SfListView list) => string.Join(" ", Rows(list).Select(p => p.PatientId));
         static View TitleView(Page page) => NavigationPage.GetTitleView(page);
+        /// <summary>Waits, off the main thread, until the app's device database answers true.</summary>
+        static async Task UntilStored(Func<Task<bool>> condition)
+        {
+            for (var end = DateTime.UtcNow.AddSeconds(15); !await condition(); await Task.Delay(50))
+                Assert.True(DateTime.UtcNow < end, "the device database never got there");
+        }
+
         static void Speak(string text) => SpeechRecognizer.Utterances.Enqueue(text);
 
         /// <summary>Says the text into the bottom bar's microphone (the bar shown on the page).</summary>
@@ -157,10 +165,10 @@ namespace TordeRix.Tests
         }
 
         [Fact]
-        public async Task VoiceCommandShowsLabsOfPatientInRoom()
+        public async Task VoiceCommandShowsLabsOfPatientInRoomThenVitalsOfCurrent()
         {
             await HomeAsync();
-            await Until(() => App.Database.GetPatientsAsync().Result.Count == 7);
+            await UntilStored(async () => (await App.Database.GetPatientsAsync()).Count == 7);
 
             await SpeakToBottomBar("Show me the labs for the patient in room 5");
             var detail = await WaitForPage<PatientDetailPage>();
@@ -169,6 +177,12 @@ namespace TordeRix.Tests
             Assert.Equal(2, Constant.SelectedTabIndex);
             var labsView = All<LabsView>(detail).Single();
             await Until(() => ((LabsViewModel)labsView.BindingContext).LabgroupDates?.Count == 3);
+
+            await SpeakToBottomBar("and her vitals");
+            await Until(() => Shown != detail && Shown is PatientDetailPage);
+            Assert.Equal(1, Constant.SelectedTabIndex);
+            var vitals = (VitalViewModel)All<VitalView>(Shown).Single().BindingContext;
+            await Until(() => vitals.VitalsgroupDates?.Count == 3);
         }
 
         [Fact]
@@ -180,7 +194,7 @@ namespace TordeRix.Tests
 
             await SpeakToBottomBar("Order a CBC for this patient");
             await WaitForPage<PatientOrderPage>();
-            await Until(() => App.Database.GetAllPatientOrderAsync("1001").Result.Any(o => o.OrderName == "CBC with Diff"));
+            await UntilStored(async () => (await App.Database.GetAllPatientOrderAsync("1001")).Any(o => o.OrderName == "CBC with Diff"));
 
             await SpeakToBottomBar("Find patient Ruth Okafor");
             var search = await WaitForPage<PatientSearchPage>();

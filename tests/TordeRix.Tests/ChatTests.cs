@@ -73,11 +73,9 @@ namespace TordeRix.Tests
         static View TitleView(Page page) => NavigationPage.GetTitleView(page);
         static List<CustomTextMessage> Messages(ChatMessageDetailPage chat) => chat.v_model.Messages.Cast<CustomTextMessage>().ToList();
 
-        static DataTemplate Template(ChatMessageDetailPage chat, CustomTextMessage message) =>
-            ((DataTemplateSelector)Named<ListView>("ChatList", chat).ItemTemplate).SelectTemplate(message, null);
-
+        /// <summary>The chat list shows the message with the outgoing (own message) template.</summary>
         static bool IsOutgoing(ChatMessageDetailPage chat, CustomTextMessage message) =>
-            Template(chat, message) == chat.Resources["OutgoingDataTemplate"];
+            ((DataTemplateSelector)Named<ListView>("ChatList", chat).ItemTemplate).SelectTemplate(message, null) == chat.Resources["OutgoingDataTemplate"];
 
         [Fact]
         public async Task ConversationsListGroupsAndUsersAndRowOpensChat()

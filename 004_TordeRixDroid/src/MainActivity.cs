@@ -24,7 +24,6 @@ namespace TordeRix.Droid
 
             CrossCurrentActivity.Current.Init(this, savedInstanceState);
             Forms.Init(this, savedInstanceState);
-            DependencyService.Register<IFirebaseAnalyticsService, FirebaseAnalyticsService>();
             CreateNotificationChannel();
             LoadApplication(new App());
         }

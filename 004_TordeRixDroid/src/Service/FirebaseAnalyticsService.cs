@@ -4,6 +4,8 @@ using TordeRix.Service;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
+[assembly: Xamarin.Forms.Dependency(typeof(TordeRix.Droid.Service.FirebaseAnalyticsService))]
+
 namespace TordeRix.Droid.Service {
 	class FirebaseAnalyticsService : IFirebaseAnalyticsService {
 

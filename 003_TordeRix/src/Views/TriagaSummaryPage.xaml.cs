@@ -349,7 +349,7 @@ namespace TordeRix.Views
             }
         }
 
-        void TapNoteGestureRecognizer_Tapped(object sender, EventArgs e)
+        internal static void TapNoteGestureRecognizer_Tapped(object sender, EventArgs e)
         {
             // The tapped note carries its bundle Entry. Its Resource is cast to DocumentReference,
             // so a tap on any other resource type throws.
@@ -410,7 +410,7 @@ namespace TordeRix.Views
             });
         }
 
-        void Radiology_itemTapped(object sender, EventArgs e)
+        internal static void Radiology_itemTapped(object sender, EventArgs e)
         {
             try
             {

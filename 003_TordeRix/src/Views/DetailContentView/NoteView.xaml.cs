@@ -1,16 +1,7 @@
 using System;
-using System.Globalization;
-using System.Threading.Tasks;
-using Acr.UserDialogs;
-using Rg.Plugins.Popup.Services;
-using TordeRix.Converters;
-using TordeRix.Models.Fhir;
-using TordeRix.Popups;
-using TordeRix.Service;
 using TordeRix.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Entry = TordeRix.Models.Fhir.Entry;
 
 namespace TordeRix.Views.DetailContentView
 {
@@ -23,25 +14,9 @@ namespace TordeRix.Views.DetailContentView
             BindingContext = new NotesViewModel();
         }
 
-        void Note_Tapped(object sender, EventArgs e)
-        {
-            // As on the triage summary: the document's text, HTML or PDF attachment is fetched and
-            // shown in NoteDetailPopup.
-            Entry entry = (Entry)((TappedEventArgs)e).Parameter;
-            var content = ((DocumentReference)entry.Resource).Content;
-            Attachment attachment = (content.Find(x => x.Attachment.ContentType == "text/plain") ?? content.Find(x => x.Attachment.ContentType == "text/html") ?? content.Find(x => x.Attachment.ContentType == "application/pdf"))?.Attachment;
-            if (attachment == null)
-                return;
-            UserDialogs.Instance.ShowLoading();
-            Task.Run(async () =>
-            {
-                string url = attachment.Url.IsAbsoluteUri ? attachment.Url.AbsolutePath : entry.FullUrl.AbsoluteUri.Replace(entry.FullUrl.PathAndQuery, attachment.Url.OriginalString);
-                var documentStr = new FHIRTools().GetDocumentReference(url, attachment.ContentType);
-                if (attachment.ContentType == "text/plain")
-                    documentStr = "<html><body><p>" + new TexttoHTMLConverter().Convert(System.Web.HttpUtility.HtmlEncode(documentStr), typeof(string), null, CultureInfo.CurrentCulture) + "</p></body></html>";
-                UserDialogs.Instance.HideLoading();
-                await Device.InvokeOnMainThreadAsync(() => PopupNavigation.Instance.PushAsync(new NoteDetailPopup(documentStr), true));
-            });
-        }
+        /// <summary>
+        /// Opens the tapped entry's attachment in NoteDetailPopup, as the triage summary does.
+        /// </summary>
+        void Note_Tapped(object sender, EventArgs e) => TriagaSummaryPage.TapNoteGestureRecognizer_Tapped(sender, e);
     }
 }

@@ -70,6 +70,45 @@ namespace TordeRix.Tests
             await Until(() => Ids(list) == "1003 1005");
         }
 
+        /// <summary>Ben's list of that name as the backend holds it now (his own: 1004; waiting room: 1003, 1005).</summary>
+        static string[] BenList(string name) => Store.Patients.Where(p => name == "All Patients"
+            || p.status == "Active" && (name == "My Patients" ? p.userId == 4 : p.roomId == "WR" && p.userId != 4))
+            .Select(p => p.patientId).ToArray();
+
+        [Fact]
+        public async Task TabsSwapWithTheTitleAndShowTheListsAndCountsTheyName()
+        {
+            await StartAsync();
+            await LoginAsync(Ben);
+            var home = Assert.IsType<HomePage>(Chain().Last());
+            var list = All<SfListView>(home).Single();
+            var vm = (HomeViewModel)home.BindingContext;
+            var tabs = new[] { vm.TogglePatientCommand, vm.ToggleWatingPatientCommand }.Select(command => All<StackLayout>(home)
+                .Single(s => s.GestureRecognizers.OfType<TapGestureRecognizer>().Any(g => g.Command == command))).ToArray();
+            var title = All<Label>(TitleView(home)).First();
+            var state = new[] { "My Patients", "All Patients", "Waiting List" };
+            // The title names the list shown; each tab's label names a list, its count is that list's size.
+            Task Shows() => Until(() => title.Text == state[0] && Ids(list) == string.Join(" ", BenList(state[0]))
+                && tabs.Select((tab, i) => ((Label)tab.Children[0]).Text == state[i + 1]
+                    && ((Label)((CustomFrame)tab.Children[1]).Content).Text == BenList(state[i + 1]).Length.ToString()).All(ok => ok));
+            await Shows();
+
+            // Second tab first through all six label states, then the first tab first; "+" on a waiting patient twice.
+            var taps = new[] { 1, 0, 1, 0, 1, 0, 0, 1, 0, 1, 0, 1 };
+            for (int step = 0; step < taps.Length; step++)
+            {
+                await Tap(tabs[taps[step]]);
+                (state[0], state[taps[step] + 1]) = (state[taps[step] + 1], state[0]);
+                await Shows();
+                if (step == 7 || step == 10)
+                {
+                    await Tap(await OnMain(() => list.Swipe(Rows(list)[0])));
+                    await Until(() => BenList("Waiting List").Length == (step == 7 ? 1 : 0));
+                    await Shows();
+                }
+            }
+        }
+
         [Fact]
         public async Task SwipeRemovesMyPatientAndAddsWaitingPatient()
         {
@@ -91,7 +130,7 @@ namespace TordeRix.Tests
         }
 
         [Fact]
-        public async Task FilterSortsByLengthOfStayAndByName()
+        public async Task FilterSortsByLengthOfStayNameAndSeverity()
         {
             var (home, list) = await HomeAsync();
             var filterIcon = All<Image>(home).Single(i => i.GestureRecognizers.Count > 0);
@@ -105,6 +144,13 @@ namespace TordeRix.Tests
             await WaitForPage<FilterPage>();
             await Click(ButtonWith("Name"));
             await Until(() => Ids(list) == "1001 1002");
+
+            await Tap((View)LabelWith("All Patients", home).Parent);
+            await Until(() => Rows(list).Count == 7);
+            await Tap(filterIcon);
+            await WaitForPage<FilterPage>();
+            await Click(ButtonWith("Severity"));
+            await Until(() => Ids(list) == "1004 1002 1001 1003 1005 1007 1006");
         }
 
         [Fact]

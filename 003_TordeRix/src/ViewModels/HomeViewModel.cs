@@ -325,19 +325,20 @@ namespace TordeRix.ViewModels
                 {
                     IsAllPatient = false;
                     MyPatientType = "All Patients";
-                    PatientType = "My Patients";
+                    PatientType = "Waiting List";
                     Patients.ToList().Clear();
-                    Patients = new ObservableCollection<Patient>(AllPatients.Where(x => x.Status == Status.Active.ToString()
-                      && x.UserId == Constant.LoginModel.userId).ToList());
+                    Patients = new ObservableCollection<Patient>(AllPatients.Where(x => x.RoomId == "WR" && x.Status == Status.Active.ToString()
+                      && x.UserId != Constant.LoginModel.userId).ToList());
                     TotalPatient = AllPatients.Count;
                 }
                 else if (MyPatientType.Equals("Waiting List") && WaitingPatientType.Equals("All Patients"))
                 {
                     IsAllPatient = false;
                     MyPatientType = "My Patients";
-                    PatientType = "My Patients";
+                    PatientType = "Waiting List";
                     Patients.ToList().Clear();
-                    Patients = new ObservableCollection<Patient>(AllPatients.ToList());
+                    Patients = new ObservableCollection<Patient>(AllPatients.Where(x => x.RoomId == "WR" && x.Status == Status.Active.ToString()
+                      && x.UserId != Constant.LoginModel.userId).ToList());
                     TotalPatient = AllPatients.Where(x => x.Status == Status.Active.ToString()
                         && x.UserId == Constant.LoginModel.userId).ToList().Count;
                 }
@@ -431,7 +432,7 @@ namespace TordeRix.ViewModels
                 {
                     IsAllPatient = false;
                     WaitingPatientType = "My Patients";
-                    PatientType = "My Patients";
+                    PatientType = "All Patients";
                     Patients.ToList().Clear();
                     Patients = new ObservableCollection<Patient>(AllPatients.ToList());
                     WaitingListCount = AllPatients.Where(x => x.Status == Status.Active.ToString()
@@ -480,7 +481,7 @@ namespace TordeRix.ViewModels
                     var list = AllPatients.Where(x => x.RoomId == "WR"
                                             && x.Status == Status.Active.ToString()
                    && x.UserId != Constant.LoginModel.userId).ToList(); ;
-                    Patients = new ObservableCollection<Patient>(AllPatients);
+                    Patients = new ObservableCollection<Patient>(list);
                     WaitingListCount = AllPatients.Count;
                     TotalPatient = AllPatients.Where(x => x.Status == Status.Active.ToString()
                         && x.UserId == Constant.LoginModel.userId).ToList().Count;
@@ -494,7 +495,7 @@ namespace TordeRix.ViewModels
                                             && x.Status == Status.Active.ToString()
                     && x.UserId != Constant.LoginModel.userId).ToList();
                     Patients = new ObservableCollection<Patient>(list);
-                    TotalPatient = list.Count;
+                    TotalPatient = AllPatients.Count;
                     WaitingListCount = AllPatients.Where(x => x.Status == Status.Active.ToString()
                         && x.UserId == Constant.LoginModel.userId).ToList().Count;
                 }
@@ -600,9 +601,9 @@ namespace TordeRix.ViewModels
                         // Must run before the sort, because the priority key is only set here.
                         SetSeverity();
 
-                        // The key is a string, so the order is string order. OrderBy is stable, so
-                        // equal keys keep their current relative order.
-                        list = Patients.ToList().OrderBy(x => x.EncounterPriorityType).ToList();
+                        // The key is minutes as text, so it is compared as a number. OrderBy is
+                        // stable, so equal keys keep their current relative order.
+                        list = Patients.ToList().OrderBy(x => x.EncounterPriorityType, new SemiNumericComparer()).ToList();
                         break;
                 }
                 Patients = new ObservableCollection<Patient>(list);

@@ -14,7 +14,9 @@ namespace TordeRix.Views.DetailContentView
         {
             InitializeComponent();
             BindingContext = v_model = new LabsViewModel();
-            // A voice command (LUISService) hands its labs here; HomePage unsubscribes on appearing.
+            // A voice command (LUISService) hands its labs to the view of the page it opens, the one built last:
+            // the views of earlier pages give up their subscription here, and HomePage removes it on appearing.
+            MessagingCenter.Unsubscribe<object, Service.LUISResult>("LabProcessLUIS", "LabProcessLUIS");
             MessagingCenter.Subscribe<object, Service.LUISResult>("LabProcessLUIS", "LabProcessLUIS", (s, r) => BindingContext = v_model = new LabsViewModel(r));
         }
 

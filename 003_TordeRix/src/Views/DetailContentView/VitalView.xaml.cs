@@ -14,7 +14,9 @@ namespace TordeRix.Views.DetailContentView
         {
             InitializeComponent();
             BindingContext = v_model = new VitalViewModel();
-            // A voice command (LUISService) hands its vitals here; HomePage unsubscribes on appearing.
+            // A voice command (LUISService) hands its vitals to the view of the page it opens, the one built last:
+            // the views of earlier pages give up their subscription here, and HomePage removes it on appearing.
+            MessagingCenter.Unsubscribe<object, Service.LUISResult>("VitalProcessLUIS", "VitalProcessLUIS");
             MessagingCenter.Subscribe<object, Service.LUISResult>("VitalProcessLUIS", "VitalProcessLUIS", async (s, r) => await v_model.ProcessLUIS(r));
         }
 

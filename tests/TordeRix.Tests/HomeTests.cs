@@ -281,6 +281,15 @@ namespace TordeRix.Tests
             await Task.Delay(300);
             Assert.True(SpeechRecognizer.Utterances.TryDequeue(out var unheard) && unheard == "not heard");
             Assert.Equal("patient reports chest pain", editor.Text.Trim());
+
+            await Click(ButtonWith("Start Transcription"));
+            Speak("patient denies nausea");
+            await Until(() => editor.Text?.Trim() == "patient reports chest pain patient denies nausea");
+            await Click(ButtonWith("Stop Transcription"));
+            await Until(() => !App.TordeRixSpeechService.isTranscribing);
+            Speak("should not be written");
+            await Task.Delay(300);
+            Assert.True(SpeechRecognizer.Utterances.TryDequeue(out unheard) && unheard == "should not be written");
         }
 
         [Fact]

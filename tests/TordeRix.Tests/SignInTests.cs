@@ -110,7 +110,7 @@ namespace TordeRix.Tests
             var entries = All<Entry>(page).ToList();
             await Type(entries[0], "Zoe");
             await Type(entries[1], "Quinn");
-            await Type(entries[2], "zoe.quinn@torderix.test");
+            await Type(entries[2], "Zoe.Quinn@Torderix.test");
             await Type(entries[3], "Zoe#2026");
             await Type(entries[4], "Zoe#2027");
             await Click(ButtonWith("Sign Up"));
@@ -121,6 +121,7 @@ namespace TordeRix.Tests
             await Until(() => UserDialogs.Shown.Any(d => d.Message == "User registered successfully." && d.IsOpen));
             await OnMain(() => LastDialog("Alert").TapOk());
             await WaitForPage<LoginPage>();
+            Assert.Contains(Store.Users, u => u.email == "zoe.quinn@torderix.test");
 
             await LoginAsync(("zoe.quinn@torderix.test", "Zoe#2026"));
         }
@@ -153,14 +154,25 @@ namespace TordeRix.Tests
         }
 
         [Fact]
-        public async Task FirstRunShowsHelpAndSkipLeadsToHome()
+        public async Task FirstRunShowsHelpWithAWorkingMenuAndSkipLeadsToHome()
         {
             await StartAsync(helpSeen: false);
             await LoginAsync(Alice);
             Assert.IsType<HelpPage>(Chain().Last());
+            await Tap(Named<StackLayout>("menuProfile", Chain().OfType<MainPage>().Single()));
+            await Until(() => Chain().Last() is SettingPage);
+            await OnMain(() => Application.Current.MainPage.SendBackButtonPressed());
+            await Until(() => Chain().Last() is HelpPage);
 
             await Click(ButtonWith("Skip"));
             await Until(() => Chain().Last() is HomePage);
+
+            // A notes user's first run shows the onboarding; the menu's Help opens another over it.
+            await StartAsync(helpSeen: false);
+            await LoginAsync(Olivia);
+            var onBoarding = Assert.IsType<Views.OnBoarding.OnBoarding>(Chain().Last());
+            await Tap(Named<StackLayout>("menuHelpLite", Chain().OfType<MainPage>().Single()));
+            await Until(() => Chain().Last() is Views.OnBoarding.OnBoarding shown && shown != onBoarding);
         }
 
         [Fact]

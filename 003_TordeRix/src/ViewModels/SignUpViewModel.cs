@@ -157,14 +157,13 @@ namespace TordeRix.ViewModels
                     UserDialogs.Instance.Alert("Please provide your last name");
                     return;
                 }
-                // The address must match the pattern as typed; it is lowercased only later, when
-                // the request is built.
+                // The address is checked lowercased, as it is sent and as the log-in checks it.
                 if (string.IsNullOrEmpty(Email) || string.IsNullOrWhiteSpace(Email))
                 {
                     UserDialogs.Instance.Alert("Please provide your email address ");
                     return;
                 }
-                else if (!Regex.IsMatch(Email, @"^(?(" + '\u0022' + @")(" + '\u0022' + @".+?(?<!\\)" + '\u0022' + @"@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9][\-a-z0-9]{0,22}[a-z0-9]))$"))
+                else if (!Regex.IsMatch(Email.ToLower(), @"^(?(" + '\u0022' + @")(" + '\u0022' + @".+?(?<!\\)" + '\u0022' + @"@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9][\-a-z0-9]{0,22}[a-z0-9]))$"))
                 {
                     UserDialogs.Instance.Alert("Please provide a valid email address ");
                     return;

@@ -85,6 +85,15 @@ namespace TordeRix.ViewModels
         //Stop Transcriptioning
         private async Task StopTranscription()
         {
+            try
+            {
+                await App.TordeRixSpeechService.Recognizer.StopContinuousRecognitionAsync();
+            }
+            catch (Exception ex)
+            {
+                UpdateTranscription(ex.Message);
+            }
+            App.TordeRixSpeechService.isTranscribing = false;
         }
 
         //Start Transcriptioning - Current working version

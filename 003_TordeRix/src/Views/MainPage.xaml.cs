@@ -41,6 +41,8 @@ namespace TordeRix.Views
                 if (onBoarding == "true")
                     Detail = new NavigationPage(new HelpPage());
             }
+            // The menu pushes onto the Detail shown, whichever page it starts with.
+            Constant.navigation = Detail.Navigation;
 
             IsPresented = false;
 

@@ -1,6 +1,7 @@
 // Stands in for the Android launcher: it starts the activity marked MainLauncher = true in the app's head (TordeRixDroid)
 // the way Android does (create it, call OnCreate, on the main thread), then keeps the program running and prints each page
-// the app shows, since the headless device has no screen.
+// the app shows, since the headless device has no screen. When it stops, the user leaves the app: the activity in front is
+// paused and stopped, as Android does; the next start is a fresh start, as after Android has ended the app.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -21,6 +22,13 @@ namespace Launcher
 		/// The task completes when OnCreate has run.</summary>
 		public static Task Start () => HeadlessDevice.Current.InvokeAsync (() => Application.Context.StartActivity (MainLauncher));
 
+		/// <summary>Leaves the app as the user does: the Forms activity is paused and stopped on the main thread.</summary>
+		public static Task Stop () => HeadlessDevice.Current.InvokeAsync (() => {
+			var activity = (Activity) Xamarin.Forms.Forms.Context;
+			activity.PerformPause ();
+			activity.PerformStop ();
+		});
+
 		static async Task Main ()
 		{
 			var stop = new TaskCompletionSource ();
@@ -37,6 +45,7 @@ namespace Launcher
 				stop.TrySetResult ();
 			});
 			await stop.Task;
+			await Stop ();
 		}
 	}
 }

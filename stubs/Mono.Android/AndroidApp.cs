@@ -1,5 +1,6 @@
 // Stand-in for Android.App (Activity, Application, Service, the manifest attributes, NotificationManager, Notification,
-// PendingIntent): the members the head uses. StartActivity(Type) creates the activity and calls OnCreate; Finish() ends it;
+// PendingIntent): the members the head uses. StartActivity(Type) creates the activity and calls OnCreate; PerformPause() and
+// PerformStop() call OnPause and OnStop as Android does when the user leaves the activity; Finish() ends it;
 // NotificationManager.Notify keeps the notifications (NotificationManager.Posted).
 using System;
 using System.Collections.Generic;
@@ -21,6 +22,16 @@ namespace Android.App
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
 
 		protected virtual void OnDestroy () { }
+
+		protected virtual void OnPause () { }
+
+		protected virtual void OnStop () { }
+
+		/// <summary>The activity leaves the front (the user goes home or to another app): Android calls OnPause.</summary>
+		public void PerformPause () => OnPause ();
+
+		/// <summary>The activity is no longer visible: Android calls OnStop after OnPause.</summary>
+		public void PerformStop () => OnStop ();
 
 		/// <summary>The device user's answer to a runtime permission request: true grants; default false (the user
 		/// dismisses the request, which Android reports as denied).</summary>

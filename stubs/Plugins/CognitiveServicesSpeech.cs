@@ -4,8 +4,13 @@
 // utterance each; a driver enqueues them, also while a recognition runs). RecognizeOnceAsync takes
 // the next utterance, or gives ResultReason.NoMatch when the queue is empty (silence); continuous
 // recognition and transcription take each utterance as it comes until stopped.
+// A recognizer writes what is said as its config asks: with EnableDictation the spoken punctuation words ("period", "comma",
+// "question mark", "new line") become the marks, and the service property "punctuation" = "DictatedAndAutomatic" also
+// starts each sentence with a capital and ends the utterance with a period when it has no mark; without dictation the
+// text is kept as said.
 using System;
 using System.Collections.Concurrent;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -24,9 +29,16 @@ namespace Microsoft.CognitiveServices.Speech
 
         public static SpeechConfig FromSubscription(string subscriptionKey, string region) => new SpeechConfig(subscriptionKey, region);
 
-        public void EnableDictation() { }
+        internal bool Dictation { get; private set; }
+        internal string Punctuation { get; private set; }
 
-        public void SetServiceProperty(string name, string value, ServicePropertyChannel channel) { }
+        public void EnableDictation() => Dictation = true;
+
+        public void SetServiceProperty(string name, string value, ServicePropertyChannel channel)
+        {
+            if (name == "punctuation")
+                Punctuation = value;
+        }
 
         public void SetProperty(string name, string value) { }
     }
@@ -78,9 +90,19 @@ namespace Microsoft.CognitiveServices.Speech
         /// <summary>What the user says, one text per utterance, taken in order.</summary>
         public static ConcurrentQueue<string> Utterances { get; } = new ConcurrentQueue<string>();
 
+        /// <summary>The spoken punctuation words dictation writes as marks.</summary>
+        static readonly (Regex Said, string Mark)[] SpokenMarks =
+        {
+            (new Regex(@"\s*\bperiod\b", RegexOptions.IgnoreCase), "."),
+            (new Regex(@"\s*\bcomma\b", RegexOptions.IgnoreCase), ","),
+            (new Regex(@"\s*\bquestion mark\b", RegexOptions.IgnoreCase), "?"),
+            (new Regex(@"\s*\bnew line\b\s*", RegexOptions.IgnoreCase), "\n"),
+        };
+
+        readonly SpeechConfig config;
         Listening listening;
 
-        public SpeechRecognizer(SpeechConfig config) { }
+        public SpeechRecognizer(SpeechConfig config) => this.config = config;
 
         public event EventHandler<SpeechRecognitionEventArgs> Recognizing;
         public event EventHandler<SpeechRecognitionEventArgs> Recognized;
@@ -113,9 +135,26 @@ namespace Microsoft.CognitiveServices.Speech
         {
             foreach (var partial in Listening.Partials(text))
                 Recognizing?.Invoke(this, new SpeechRecognitionEventArgs(new SpeechRecognitionResult(ResultReason.RecognizingSpeech, partial)));
-            var result = new SpeechRecognitionResult(ResultReason.RecognizedSpeech, text);
+            var result = new SpeechRecognitionResult(ResultReason.RecognizedSpeech, Write(text));
             Recognized?.Invoke(this, new SpeechRecognitionEventArgs(result));
             return result;
+        }
+
+        /// <summary>The utterance as the config has it written (see the top of this file).</summary>
+        string Write(string said)
+        {
+            if (!config.Dictation)
+                return said;
+            var text = said;
+            foreach (var (spoken, mark) in SpokenMarks)
+                text = spoken.Replace(text, mark);
+            if (config.Punctuation == "DictatedAndAutomatic")
+            {
+                text = Regex.Replace(text, @"(^|[.?!\n]\s*)(\p{Ll})", m => m.Groups[1].Value + m.Groups[2].Value.ToUpperInvariant());
+                if (!Regex.IsMatch(text, @"[.?!]$"))
+                    text += ".";
+            }
+            return text;
         }
 
         public void Dispose() => StopContinuousRecognitionAsync();

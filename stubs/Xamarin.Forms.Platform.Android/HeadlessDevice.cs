@@ -1,6 +1,7 @@
 // Stand-in for the Android device under Xamarin.Forms.Platform.Android: a dedicated main thread with a message loop and a
 // SynchronizationContext, timers on that thread, the page the user sees (with Appearing/Disappearing sent as the platform
-// sends them), DisplayAlert/DisplayActionSheet answered with a settable answer and recorded, and Device.OpenUri recorded.
+// sends them, its elements given their renderers first), DisplayAlert/DisplayActionSheet answered with a settable answer
+// and recorded, and Device.OpenUri recorded.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -210,6 +211,7 @@ namespace Xamarin.Forms.Platform.Android
 				page.SendDisappearing ();
 			foreach (var page in shown.Where (p => !before.Contains (p))) {
 				Hook (page);
+				Platform.CreateRenderers (page);
 				// The page now has its native view: what it asked of the platform (alerts) goes out.
 				page.IsPlatformEnabled = true;
 				page.SendAppearing ();

@@ -1,7 +1,9 @@
 // Stand-in for Xamarin.Forms.Platform.Android's renderer surface the head derives from: ExportRendererAttribute,
 // ElementChangedEventArgs, ViewRenderer<TView,TNativeView>, EntryRenderer, PickerRenderer. The native control is a plain View.
+// Platform gives each element of a page the headless device shows the renderer exported for its type, bound with SetElement.
 using System;
 using Android.Content;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
 
 namespace Xamarin.Forms
@@ -26,7 +28,35 @@ namespace Xamarin.Forms.Platform.Android
 		public TElement NewElement { get; }
 	}
 
-	public abstract class ViewRenderer<TView, TNativeView> : global::Android.Views.View
+	public interface IVisualElementRenderer : IRegisterable
+	{
+		void SetElement (VisualElement element);
+	}
+
+	public static class Platform
+	{
+		static readonly BindableProperty RendererProperty =
+			BindableProperty.CreateAttached ("Renderer", typeof (IVisualElementRenderer), typeof (Platform), null);
+
+		public static IVisualElementRenderer GetRenderer (VisualElement bindable) => (IVisualElementRenderer) bindable.GetValue (RendererProperty);
+
+		/// <summary>Gives the element and each element under it the renderer registered for its type, once; an element
+		/// whose type has none exported gets none.</summary>
+		internal static void CreateRenderers (Element element)
+		{
+			if (element is VisualElement visual && GetRenderer (visual) == null) {
+				var renderer = Registrar.Registered.GetHandlerForObject<IVisualElementRenderer> (visual, Forms.Context);
+				if (renderer != null) {
+					visual.SetValue (RendererProperty, renderer);
+					renderer.SetElement (visual);
+				}
+			}
+			foreach (var child in ((IElementController) element).LogicalChildren)
+				CreateRenderers (child);
+		}
+	}
+
+	public abstract class ViewRenderer<TView, TNativeView> : global::Android.Views.View, IVisualElementRenderer
 		where TView : View where TNativeView : global::Android.Views.View
 	{
 		[Obsolete ("Use the constructor that takes a Context.")]

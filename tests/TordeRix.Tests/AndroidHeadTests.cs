@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.App;
+using Android.Graphics.Drawables;
 using Com.Dravavex.Library.Encryption;
 using Firebase.Analytics;
 using Firebase.Messaging;
@@ -113,11 +114,17 @@ namespace TordeRix.Tests
         }
 
         [Fact]
-        public async Task EntryAndPickerRenderersAreExportedForTheCustomControls()
+        public async Task SignInFieldsAreDrawnByTheExportedEntryRenderer()
         {
             await StartAsync();
 
-            Assert.Equal(typeof(CustomEntryRenderer), Registrar.Registered.GetHandlerType(typeof(CustomEntry)));
+            var fields = All<CustomEntry>().ToList();
+            Assert.Equal(2, fields.Count);
+            foreach (var field in fields)
+            {
+                var renderer = Assert.IsType<CustomEntryRenderer>(Xamarin.Forms.Platform.Android.Platform.GetRenderer(field));
+                Assert.Equal(Android.Graphics.Color.Transparent.ToArgb, Assert.IsType<ColorDrawable>(renderer.Control.Background).Color.ToArgb);
+            }
             Assert.Equal(typeof(CustomPickerRenderer), Registrar.Registered.GetHandlerType(typeof(CustomPicker)));
         }
     }

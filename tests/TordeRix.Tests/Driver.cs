@@ -55,6 +55,9 @@ namespace TordeRix.Tests
             var data = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "torderix-device-" + Guid.NewGuid().ToString("N")));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", data.FullName);
             App.database = null;
+            // The speech service outlives the App in this process; a new process would build its recognizer from the new device's setting.
+            if (Forms.IsInitialized)
+                App.TordeRixSpeechService.Recognizer = null;
             Xamarin.Essentials.SecureStorage.RemoveAll();
             Plugin.Connectivity.CrossConnectivity.Current.IsConnected = true;
             UserDialogs.ConfirmAnswer = false;

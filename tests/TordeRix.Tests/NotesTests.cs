@@ -185,16 +185,30 @@ namespace TordeRix.Tests
         }
 
         [Fact]
-        public async Task DictationLandsInEditorAndIsSavedOnStop()
+        public async Task DictationLandsInEditorIsSavedOnStopAndIsPunctuatedAsTheProfileSays()
         {
             var vm = await OpenNoteAsync(1);
-
-            SpeechRecognizer.Utterances.Enqueue("Pain worse on walking.");
+            SpeechRecognizer.Utterances.Enqueue("pain worse on walking comma better at rest");
             await Tap(Mic());
-            await Until(() => vm.EditorText?.EndsWith(" Pain worse on walking.") == true);
+            await Until(() => vm.EditorText?.EndsWith(" pain worse on walking, better at rest") == true);
             await Tap(Mic());
-
             await Until(() => Stored(1).description == vm.EditorText && !vm.IsRecording);
+
+            // Auto-punctuation ticked on the profile page (the menu header's edit icon): the same words come as a sentence.
+            var edit = All<Image>(Chain().OfType<MainPage>().Single()).Single(i => (i.Source as FileImageSource)?.File == "edit_icon.png");
+            await Tap(edit);
+            var settings = await WaitForPage<SettingPage>();
+            var recognizer = App.TordeRixSpeechService.Recognizer;
+            await OnMain(() => Named<CheckBox>("autopunctuation", settings).IsChecked = true);
+            await Until(() => App.TordeRixSpeechService.Recognizer != recognizer);
+            await Back();
+
+            vm = (BaseNotesViewModel)(await WaitForPage<CreateNotesPage>()).BindingContext;
+            SpeechRecognizer.Utterances.Enqueue("pain worse on walking comma better at rest");
+            await Tap(Mic());
+            await Until(() => vm.EditorText?.EndsWith(" Pain worse on walking, better at rest.") == true);
+            await Tap(Mic());
+            await Until(() => !vm.IsRecording);
         }
 
         [Fact]

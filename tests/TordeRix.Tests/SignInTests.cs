@@ -197,7 +197,7 @@ namespace TordeRix.Tests
         }
 
         [Fact]
-        public async Task ProfileAutoPunctuationRebuildsTheRecognizer()
+        public async Task ProfileAutoPunctuationRebuildsTheRecognizerAndIsKeptAfterLeavingTheApp()
         {
             await StartAsync();
             await LoginAsync(Alice);
@@ -210,6 +210,13 @@ namespace TordeRix.Tests
             await OnMain(() => Named<CheckBox>("autopunctuation", page).IsChecked = true);
 
             await Until(() => App.TordeRixSpeechService.Recognizer != before);
+            Assert.Equal(true, Application.Current.Properties["AutoPunctuation"]);
+
+            var app = Application.Current;
+            await Launcher.Program.Stop();
+            await Launcher.Program.Start();
+            await WaitForPage<SplashPage>();
+            Assert.NotSame(app, Application.Current);
             Assert.Equal(true, Application.Current.Properties["AutoPunctuation"]);
         }
 

@@ -94,7 +94,8 @@ namespace TordeRix.Tests
             await Shows();
 
             // Second tab first through all six label states, then the first tab first; "+" on a waiting patient twice.
-            var taps = new[] { 1, 0, 1, 0, 1, 0, 0, 1, 0, 1, 0, 1 };
+            // The last five taps walk all six states again while Ben holds waiting-room patients.
+            var taps = new[] { 1, 0, 1, 0, 1, 0, 0, 1, 0, 1, 0, 1, 1, 0, 1, 0, 1 };
             for (int step = 0; step < taps.Length; step++)
             {
                 await Tap(tabs[taps[step]]);

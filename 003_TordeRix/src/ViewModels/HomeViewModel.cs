@@ -317,7 +317,8 @@ namespace TordeRix.ViewModels
                     PatientType = "All Patients";
 
                     Patients.ToList().Clear();
-                    var pas = AllPatients.Where(x => x.RoomId == "WR" && x.Status == Status.Active.ToString()).ToList();
+                    var pas = AllPatients.Where(x => x.RoomId == "WR" && x.Status == Status.Active.ToString()
+                      && x.UserId != Constant.LoginModel.userId).ToList();
                     Patients = new ObservableCollection<Patient>(AllPatients);
                     TotalPatient = pas.Count;
                 }

@@ -11,7 +11,7 @@ namespace TordeRix.Converters
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            if (value != null)
+            if (value != null && !(value is VitalSigns && IsVitalSignsFlag(parameter)))
             {
                 try
                 {   // 1 = one text value from text or coding (for category)
@@ -38,18 +38,17 @@ namespace TordeRix.Converters
                         }
                         else
                         {
-                            // The ToString calls throw on the first null field. The catch then
-                            // returns null, and ?? never picks a later value.
+                            // Null fields give null text, so ?? picks the first value that is set.
                             Observation observation = (Observation)value;
 
-                            var val1 = observation.ValueQuantity.ToString();
-                            var val2 = observation.ValueString.ToString();
-                            var val3 = observation.ValueRange.ToString();
-                            var val4 = observation.ValueRange.ToString();
-                            var val5 = observation.ValueSampledData.ToString();
-                            var val6 = observation.ValueAttachment.ToString();
-                            var val7 = observation.ValueDateTime.ToString();
-                            var val8 = observation.ValuePeriod.ToString();
+                            var val1 = observation.ValueQuantity?.ToString();
+                            var val2 = observation.ValueString?.ToString();
+                            var val3 = observation.ValueRange?.ToString();
+                            var val4 = observation.ValueRange?.ToString();
+                            var val5 = observation.ValueSampledData?.ToString();
+                            var val6 = observation.ValueAttachment?.ToString();
+                            var val7 = observation.ValueDateTime?.ToString();
+                            var val8 = observation.ValuePeriod?.ToString();
                             return val1 ?? val2 ?? val3 ?? val4 ?? val5 ?? val6 ?? val7 ?? val8;
                         }
                     }
@@ -129,8 +128,8 @@ namespace TordeRix.Converters
             }
             else
             {
-                // This branch runs only when value is null, so parameter 22 always returns "N/A"
-                // here.
+                // This branch runs when value is null, or is vital signs for parameters 31 to 36,
+                // so parameter 22 always returns "N/A" here.
                 if ((string)parameter == "22")
                 {
                     string str = string.Empty;
@@ -144,9 +143,8 @@ namespace TordeRix.Converters
                 else if ((string)parameter == "31")
                 {
                     string str = string.Empty;
-                    // value is null in this branch, so this is always true. Each parameter 31 to
-                    // 36 yields "N/A" for null.
-                    if (((string)value == "") || (value == null))
+                    // Each parameter 31 to 36 yields "N/A" for null or an empty string.
+                    if (((value as string) == "") || (value == null))
                     {
                         str = "N/A";
                     }
@@ -185,7 +183,7 @@ namespace TordeRix.Converters
                 else if ((string)parameter == "32")
                 {
                     string str = string.Empty;
-                    if (((string)value == "") || (value == null))
+                    if (((value as string) == "") || (value == null))
                     {
                         str = "N/A";
                     }
@@ -223,7 +221,7 @@ namespace TordeRix.Converters
                 else if ((string)parameter == "33")
                 {
                     string str = string.Empty;
-                    if (((string)value == "") || (value == null))
+                    if (((value as string) == "") || (value == null))
                     {
                         str = "N/A";
                     }
@@ -262,7 +260,7 @@ namespace TordeRix.Converters
                 else if ((string)parameter == "34")
                 {
                     string str = string.Empty;
-                    if (((string)value == "") || (value == null))
+                    if (((value as string) == "") || (value == null))
                     {
                         str = "N/A";
                     }
@@ -301,7 +299,7 @@ namespace TordeRix.Converters
                 else if ((string)parameter == "35")
                 {
                     string str = string.Empty;
-                    if (((string)value == "") || (value == null))
+                    if (((value as string) == "") || (value == null))
 
                     {
                         str = "N/A";
@@ -339,7 +337,7 @@ namespace TordeRix.Converters
                 else if ((string)parameter == "36")
                 {
                     string str = string.Empty;
-                    if (((string)value == "") || (value == null))
+                    if (((value as string) == "") || (value == null))
                     {
                         str = "N/A";
                     }
@@ -384,6 +382,12 @@ namespace TordeRix.Converters
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             return ((bool)value) ? 1 : 0;
+        }
+
+        private static bool IsVitalSignsFlag(object parameter)
+        {
+            string p = parameter as string;
+            return p == "31" || p == "32" || p == "33" || p == "34" || p == "35" || p == "36";
         }
     }
 }

@@ -60,9 +60,9 @@ namespace TordeRix.Global
         public static bool IsValidEmail(string email)
         {
             bool result = true;
-            // Matching is case-sensitive, so capital letters before and after the @ fail. A null
+            // Matching ignores case, so capital letters before and after the @ are accepted. A null
             // email makes Regex throw.
-            if (!Regex.IsMatch(email, "^(?(\")(\".+?(?<!\\\\)\"@)|(([0-9a-z]((\\.(?!\\.))|[-!#\\$%&'\\*\\+/=\\?\\^`\\{\\}\\|~\\w])*)(?<=[0-9a-z])@))(?(\\[)(\\[(\\d{1,3}\\.){3}\\d{1,3}\\])|(([0-9a-z][-\\w]*[0-9a-z]*\\.)+[a-z0-9][\\-a-z0-9]{0,22}[a-z0-9]))$"))
+            if (!Regex.IsMatch(email, "^(?(\")(\".+?(?<!\\\\)\"@)|(([0-9a-z]((\\.(?!\\.))|[-!#\\$%&'\\*\\+/=\\?\\^`\\{\\}\\|~\\w])*)(?<=[0-9a-z])@))(?(\\[)(\\[(\\d{1,3}\\.){3}\\d{1,3}\\])|(([0-9a-z][-\\w]*[0-9a-z]*\\.)+[a-z0-9][\\-a-z0-9]{0,22}[a-z0-9]))$", RegexOptions.IgnoreCase))
             {
                 // Shows the alert itself, so callers should not show a second message.
                 UserDialogs.Instance.Alert("Please insert a valid email address ");

@@ -287,9 +287,10 @@ namespace TordeRix.Service
                 }
 
                 //End
+                string endDate = null;
                 if (_searchParams.EndDate != System.DateTime.MinValue)
                 {
-                    dictionary.Add("date", "le" + _searchParams.EndDate.ToString("yyyy-MM-dd"));
+                    endDate = "le" + _searchParams.EndDate.ToString("yyyy-MM-dd");
                 }
 
                 if (_searchParams.ObservationCode != null)
@@ -303,7 +304,7 @@ namespace TordeRix.Service
                     dictionary.Add("code", _searchParams.Labtype);
                 }
 
-                var result = await httpclient.SendAsync(FHIRRequestMessage("Observation", dictionary, "application/json+fhir"));
+                var result = await httpclient.SendAsync(WithEndDate(FHIRRequestMessage("Observation", dictionary, "application/json+fhir"), endDate));
                 var content = await result.Content.ReadAsStringAsync();
                 var bundle = Bundle.FromJson(content);
 
@@ -341,9 +342,10 @@ namespace TordeRix.Service
                 }
 
                 //End
+                string endDate = null;
                 if (_searchParams.EndDate != System.DateTime.MinValue)
                 {
-                    dictionary.Add("date", "le" + _searchParams.EndDate.ToUniversalTime().ToString("s"));
+                    endDate = "le" + _searchParams.EndDate.ToUniversalTime().ToString("s");
                 }
 
                 if (_searchParams.ObservationCode != null)
@@ -351,7 +353,7 @@ namespace TordeRix.Service
                     dictionary.Add("code", "http://loinc.org|" + _searchParams.ObservationCode);
                 }
 
-                var result = await httpclient.SendAsync(FHIRRequestMessage("Observation", dictionary, "application/json+fhir"));
+                var result = await httpclient.SendAsync(WithEndDate(FHIRRequestMessage("Observation", dictionary, "application/json+fhir"), endDate));
                 var content = await result.Content.ReadAsStringAsync();
                 var bundle = Bundle.FromJson(content);
 
@@ -371,7 +373,7 @@ namespace TordeRix.Service
         private int convertAge(string dob)
         {
             AgefromDOBConverter converter = new AgefromDOBConverter();
-            return Convert.ToInt32(converter.Convert(dob, typeof(string), null, CultureInfo.CurrentCulture));
+            return Convert.ToInt32(converter.Convert(DateTime.Parse(dob, CultureInfo.InvariantCulture), typeof(string), null, CultureInfo.CurrentCulture));
 
         }
 
@@ -386,18 +388,18 @@ namespace TordeRix.Service
             await App.Database.GetOccupiedRooms();
 
             //create our demo patients here.
-            demoPatients.Add(new Patient() { FirstName = "Nancy", LastName = "Smart", DOB = DateTime.Parse("8/11/1980"), Age = convertAge("8/11/1980"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(85)), ChiefComplaint = "Pregnancy with bleeding", FullName = "Nancy Smart", Gender = "female", EncounterPriority = "urg", PatientId = "12724066", TestData = true, AssignedPatient = false, RoomId = "1" });
-            // DateTime.Parse reads these DOB strings with the current culture. Whether the first
-            // number is the month or the day depends on the device locale.
-            demoPatients.Add(new Patient() { FirstName = "Joe", LastName = "Smart", FullName = "Joe Smart", Gender = "male", DOB = DateTime.Parse("4/29/1976"), Age = convertAge("4/29/1976"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(60)), ChiefComplaint = "Chest Pain", EncounterPriority = "urg", PatientId = "12724067", TestData = true, AssignedPatient = false, RoomId = "2" });
-            demoPatients.Add(new Patient() { FirstName = "Wilma", LastName = "Smart", FullName = "Wilma Smart", Gender = "female", DOB = DateTime.Parse("3/16/1947"), Age = convertAge("3/16/1947"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(35)), ChiefComplaint = "Hyperglycemia", EncounterPriority = "urg", PatientId = "12724065", TestData = true, AssignedPatient = false, RoomId = "3" });
-            demoPatients.Add(new Patient() { FirstName = "Valerie", LastName = "Smart", FullName = "Valerie Smart", Gender = "female", DOB = DateTime.Parse("4/15/1984"), Age = convertAge("4/15/1984"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(43)), ChiefComplaint = "Ankle Pain", EncounterPriority = "s-urg", PatientId = "12724071", TestData = true, AssignedPatient = false, RoomId = "4" });
-            demoPatients.Add(new Patient() { FirstName = "Frederick", LastName = "Smart", FullName = "Frederick Smart", Gender = "male", DOB = DateTime.Parse("8/22/1946"), Age = convertAge("8/22/1946"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(24)), ChiefComplaint = "Back Pain", EncounterPriority = "urg", PatientId = "12742396", TestData = true, AssignedPatient = false, RoomId = "5" });
-            demoPatients.Add(new Patient() { FirstName = "Sandy", LastName = "Smart", FullName = "Sandy Smart", Gender = "female", DOB = DateTime.Parse("11/15/2019"), Age = convertAge("11/15/2019"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(10)), ChiefComplaint = "Wheezing", EncounterPriority = "emg", PatientId = "12742399", TestData = true, AssignedPatient = false, RoomId = "6" });
-            demoPatients.Add(new Patient() { FirstName = "Timmy", LastName = "Smart", FullName = "Timmy Smart", Gender = "male", DOB = DateTime.Parse("2/19/2012"), Age = convertAge("2/19/2012"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(10)), ChiefComplaint = "Bee Sting", EncounterPriority = "imm", PatientId = "12724069", TestData = true, AssignedPatient = false, RoomId = "7" });
-            demoPatients.Add(new Patient() { FirstName = "BabyBoy", LastName = "Smart", FullName = "BabyBoy Smart", Gender = "male", DOB = DateTime.Parse("3/2/2020"), Age = convertAge("3/2/2020"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(10)), ChiefComplaint = "Rash", EncounterPriority = "s-urg", PatientId = "12742397", TestData = true, AssignedPatient = false, RoomId = "8" });
-            demoPatients.Add(new Patient() { FirstName = "Hailey", LastName = "Smart", FullName = "Hailey Smart", Gender = "female", DOB = DateTime.Parse("12/2/2003"), Age = convertAge("12/2/2003"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(32)), ChiefComplaint = "Cough", EncounterPriority = "s-urg", PatientId = "12724068", TestData = true, AssignedPatient = false, RoomId = "9" });
-            demoPatients.Add(new Patient() { FirstName = "Tim", LastName = "Smart", FullName = "Tim Smart", Gender = "male", DOB = DateTime.Parse("1/2/1970"), Age = convertAge("1/2/1970"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(5)), ChiefComplaint = "Shortness of Breath", EncounterPriority = "imm", PatientId = "12742386", TestData = true, AssignedPatient = false, RoomId = "10" });
+            demoPatients.Add(new Patient() { FirstName = "Nancy", LastName = "Smart", DOB = DateTime.Parse("8/11/1980", CultureInfo.InvariantCulture), Age = convertAge("8/11/1980"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(85)), ChiefComplaint = "Pregnancy with bleeding", FullName = "Nancy Smart", Gender = "female", EncounterPriority = "urg", PatientId = "12724066", TestData = true, AssignedPatient = false, RoomId = "1" });
+            // DateTime.Parse reads these DOB strings with the invariant culture, so the first
+            // number is always the month, whatever the device locale.
+            demoPatients.Add(new Patient() { FirstName = "Joe", LastName = "Smart", FullName = "Joe Smart", Gender = "male", DOB = DateTime.Parse("4/29/1976", CultureInfo.InvariantCulture), Age = convertAge("4/29/1976"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(60)), ChiefComplaint = "Chest Pain", EncounterPriority = "urg", PatientId = "12724067", TestData = true, AssignedPatient = false, RoomId = "2" });
+            demoPatients.Add(new Patient() { FirstName = "Wilma", LastName = "Smart", FullName = "Wilma Smart", Gender = "female", DOB = DateTime.Parse("3/16/1947", CultureInfo.InvariantCulture), Age = convertAge("3/16/1947"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(35)), ChiefComplaint = "Hyperglycemia", EncounterPriority = "urg", PatientId = "12724065", TestData = true, AssignedPatient = false, RoomId = "3" });
+            demoPatients.Add(new Patient() { FirstName = "Valerie", LastName = "Smart", FullName = "Valerie Smart", Gender = "female", DOB = DateTime.Parse("4/15/1984", CultureInfo.InvariantCulture), Age = convertAge("4/15/1984"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(43)), ChiefComplaint = "Ankle Pain", EncounterPriority = "s-urg", PatientId = "12724071", TestData = true, AssignedPatient = false, RoomId = "4" });
+            demoPatients.Add(new Patient() { FirstName = "Frederick", LastName = "Smart", FullName = "Frederick Smart", Gender = "male", DOB = DateTime.Parse("8/22/1946", CultureInfo.InvariantCulture), Age = convertAge("8/22/1946"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(24)), ChiefComplaint = "Back Pain", EncounterPriority = "urg", PatientId = "12742396", TestData = true, AssignedPatient = false, RoomId = "5" });
+            demoPatients.Add(new Patient() { FirstName = "Sandy", LastName = "Smart", FullName = "Sandy Smart", Gender = "female", DOB = DateTime.Parse("11/15/2019", CultureInfo.InvariantCulture), Age = convertAge("11/15/2019"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(10)), ChiefComplaint = "Wheezing", EncounterPriority = "emg", PatientId = "12742399", TestData = true, AssignedPatient = false, RoomId = "6" });
+            demoPatients.Add(new Patient() { FirstName = "Timmy", LastName = "Smart", FullName = "Timmy Smart", Gender = "male", DOB = DateTime.Parse("2/19/2012", CultureInfo.InvariantCulture), Age = convertAge("2/19/2012"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(10)), ChiefComplaint = "Bee Sting", EncounterPriority = "imm", PatientId = "12724069", TestData = true, AssignedPatient = false, RoomId = "7" });
+            demoPatients.Add(new Patient() { FirstName = "BabyBoy", LastName = "Smart", FullName = "BabyBoy Smart", Gender = "male", DOB = DateTime.Parse("3/2/2020", CultureInfo.InvariantCulture), Age = convertAge("3/2/2020"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(10)), ChiefComplaint = "Rash", EncounterPriority = "s-urg", PatientId = "12742397", TestData = true, AssignedPatient = false, RoomId = "8" });
+            demoPatients.Add(new Patient() { FirstName = "Hailey", LastName = "Smart", FullName = "Hailey Smart", Gender = "female", DOB = DateTime.Parse("12/2/2003", CultureInfo.InvariantCulture), Age = convertAge("12/2/2003"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(32)), ChiefComplaint = "Cough", EncounterPriority = "s-urg", PatientId = "12724068", TestData = true, AssignedPatient = false, RoomId = "9" });
+            demoPatients.Add(new Patient() { FirstName = "Tim", LastName = "Smart", FullName = "Tim Smart", Gender = "male", DOB = DateTime.Parse("1/2/1970", CultureInfo.InvariantCulture), Age = convertAge("1/2/1970"), ArrivalDateTime = DateTime.Now.Subtract(TimeSpan.FromMinutes(5)), ChiefComplaint = "Shortness of Breath", EncounterPriority = "imm", PatientId = "12742386", TestData = true, AssignedPatient = false, RoomId = "10" });
 
             return demoPatients;
         }
@@ -430,10 +432,10 @@ namespace TordeRix.Service
 
                 //Get Encounters for patient.
                 var result = await fHIRTools.SearchEncounters(patient.PatientId);
-                // Assumes at least one bundle entry. Only the first entry is used, and only when
+                // A bundle without entries is skipped. Only the first entry is used, and only when
                 // it is an Encounter.
-                var resource = result.Entry.FirstOrDefault().Resource;
-                if (resource.ResourceType == "Encounter")
+                var resource = result.Entry?.FirstOrDefault()?.Resource;
+                if (resource?.ResourceType == "Encounter")
                 {
                     var encounter = resource as Models.Fhir.Encounter;
 
@@ -606,6 +608,13 @@ namespace TordeRix.Service
             return request;
         }
 
+        private HttpRequestMessage WithEndDate(HttpRequestMessage request, string endDate)
+        {
+            if (endDate != null)
+                request.RequestUri = new Uri(request.RequestUri.AbsoluteUri + "&date=" + Uri.EscapeDataString(endDate));
+            return request;
+        }
+
 
         /// <summary>
         /// Returns one text line per medication and rebuilds CreateMedicationData, sorted by
@@ -730,9 +739,10 @@ namespace TordeRix.Service
                 }
 
                 //End
+                string endDate = null;
                 if (_searchParams.EndDate != System.DateTime.MinValue)
                 {
-                    dictionary.Add("date", "le" + _searchParams.EndDate.ToString("yyyy-MM-dd"));
+                    endDate = "le" + _searchParams.EndDate.ToString("yyyy-MM-dd");
                 }
 
                 if (_searchParams.ObservationCode != null)
@@ -744,21 +754,18 @@ namespace TordeRix.Service
                     dictionary.Add("code",  _searchParams.Labtype);
                 }
 
-                 result=await httpclient.SendAsync(FHIRRequestMessage("Observation", dictionary, "application/json+fhir"));
+                 result=await httpclient.SendAsync(WithEndDate(FHIRRequestMessage("Observation", dictionary, "application/json+fhir"), endDate));
                 }
               
                 var content=   await result.Content.ReadAsStringAsync();
                      bundle = Bundle.FromJson(content);
 
-                // Each link replaces nextURL whatever its relation, so the returned value is the
-                // URL of the last link listed in the bundle.
+                // Only a link with the "next" relation sets nextURL; without one, null is
+                // returned.
+                nextURL = null;
                 foreach (var entry in bundle.Link)
                 {
                     if (entry.Relation == "next")
-                    {
-                        nextURL = entry.Url.AbsoluteUri;
-                    }
-                    else
                     {
                         nextURL = entry.Url.AbsoluteUri;
                     }
@@ -997,12 +1004,13 @@ namespace TordeRix.Service
                 }
 
                 //End
+                string endDate = null;
                 if (_searchParams.EndDate != System.DateTime.MinValue)
                 {
-                    dictionary.Add("date", "le" + _searchParams.EndDate.ToString("yyyy-MM-dd"));
+                    endDate = "le" + _searchParams.EndDate.ToString("yyyy-MM-dd");
                 }
 
-                var result = await httpclient.SendAsync(FHIRRequestMessage("DiagnosticReport", dictionary, "application/json+fhir"));
+                var result = await httpclient.SendAsync(WithEndDate(FHIRRequestMessage("DiagnosticReport", dictionary, "application/json+fhir"), endDate));
                 var content = await result.Content.ReadAsStringAsync();
                 var bundle = Bundle.FromJson(content);
 

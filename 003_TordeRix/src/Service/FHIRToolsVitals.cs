@@ -69,15 +69,15 @@ namespace TordeRix.Service
                 // reading at 14:30 gives a cut-off at midnight of the day before, so the window
                 // holds between 24 and 48 hours of readings. Code 41653-7 is taken whatever its
                 // category.
-                var latestObs = observations.Where(x => x.dateTime >= _searchdate && (x.category== "vital-signs"|| x.observationCode=="41653-7")).ToList();
+                var latestObs = mylist.Where(x => x.dateTime >= _searchdate && (x.category== "vital-signs"|| x.observationCode=="41653-7")).ToList();
 
                 // Return vital signs as a VitalSigns object
 
                 VitalSigns vitalSigns = new VitalSigns();
                 // DateTime holds the start of the search window, not the time of any reading.
                 vitalSigns.DateTime = _searchdate;
-                // FirstOrDefault picks the first match in list order, not the newest. When several
-                // glucose readings fall in the window, input order decides which one is shown. A
+                // FirstOrDefault picks the first match in list order, which is newest first. When
+                // several glucose readings fall in the window, the newest one is shown. A
                 // null observationType throws here.
                 var glucose = latestObs.FirstOrDefault(x => x.observationType.ToLower().Contains("glucose"))?.observationValue;
                 if (glucose != null)

@@ -137,6 +137,7 @@ namespace TordeRix.Service
                             // Any new result marks the bookmark unconfirmed and flags the patient.
                             // Subscribers receive the raw observation list.
                             lastvitals.Confirmed = false;
+                            lastvitals.LastResult = currentchecktime;
                             patient.NotifyVitals = 1;
                             MessagingCenter.Send(this, Events.VitalsNotificationNew, vitalsResult);
                         }
@@ -153,9 +154,13 @@ namespace TordeRix.Service
                         if (labsResult.Count > 0)
                         {
                             lastlabs.Confirmed = false;
+                            lastlabs.LastResult = currentchecktime;
                             patient.NotifyLabs = 1;
                             MessagingCenter.Send(this, Events.LabNotificationNew, labsResult);
                         }
+
+                        await App.Database.SaveNotificationAsync(lastvitals);
+                        await App.Database.SaveNotificationAsync(lastlabs);
 
                         try
                         {

@@ -98,11 +98,10 @@ namespace TordeRix.Service
             // The utterance is placed into the JSON text without escaping.
             query_string.Set("query", "{\"utterance\":\"" + query + "\",\"context\":{\"format\":\"bundle\"}}");
 
-            // Assigned back to the field, so each call on the same instance appends another query
-            // string to the previous URI.
-            endpointUri = endpointUri + "?" + query_string;
+            // Built into a local, so each call on the same instance starts from the base URI.
+            var requestUri = endpointUri + "?" + query_string;
 
-            HttpResponseMessage response = await client.GetAsync(endpointUri);
+            HttpResponseMessage response = await client.GetAsync(requestUri);
             string responsecontent = await response.Content.ReadAsStringAsync();
 
             return responsecontent;

@@ -112,8 +112,7 @@ namespace TordeRix.ViewModels
 
         /// <summary>
         /// Returns true only when the server answers 200. Network loss, a bad request or an
-        /// exception all return false after the user has been alerted, except for exceptions, which
-        /// show no alert.
+        /// exception all return false after the user has been alerted.
         /// </summary>
         async Task<bool> GetAllertiesCommandExicute()
         {
@@ -128,8 +127,8 @@ namespace TordeRix.ViewModels
             try
             {
                 methodName = "Patient/AllergyIntolerance";
-                // Throws when currentPatient is null; the catch below only hides the loading
-                // indicator.
+                // Throws when currentPatient is null; the catch below hides the loading
+                // indicator and alerts the user.
                 var rest_Request = new AllergyRequestModel() { PatientID = currentPatient.PatientId };
                 restResponse = await Webservice.WebService.PostData(rest_Request, methodName, true);
 
@@ -175,6 +174,7 @@ namespace TordeRix.ViewModels
             catch (Exception ex)
             {
                 UserDialogs.Instance.HideLoading();
+                UserDialogs.Instance.Alert("Bad Request");
             }
             finally
             {

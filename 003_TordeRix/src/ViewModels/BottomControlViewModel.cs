@@ -72,9 +72,8 @@ namespace TordeRix.ViewModels
 
 
         /// <summary>
-        /// Handlers are attached on every call and removed only in StopRecording. A second start
-        /// before a phrase is recognised attaches them again, and each event then fires more than
-        /// once.
+        /// Handlers are detached and attached again on every call and removed in StopRecording, so
+        /// a second start before a phrase is recognised does not attach them twice.
         /// </summary>
         public async Task StartRecording()
         {
@@ -87,6 +86,9 @@ namespace TordeRix.ViewModels
             }
 
             IsRecording = true;
+            App.TordeRixSpeechService.Recognizer.Recognized -= UpdateFinalRecordedText;
+            App.TordeRixSpeechService.Recognizer.Recognizing -= UpdateRecordedText;
+            App.TordeRixSpeechService.Recognizer.Canceled -= CancelledRecord;
             App.TordeRixSpeechService.Recognizer.Recognized += UpdateFinalRecordedText;
             App.TordeRixSpeechService.Recognizer.Recognizing += UpdateRecordedText;
             App.TordeRixSpeechService.Recognizer.Canceled += CancelledRecord;
@@ -108,11 +110,12 @@ namespace TordeRix.ViewModels
         }
 
         /// <summary>
-        /// Thrown on a recognizer callback thread, not inside StartRecording's try block.
+        /// Runs on a recognizer callback thread, not inside StartRecording's try block.
         /// </summary>
         private void CancelledRecord(object sender, SpeechRecognitionCanceledEventArgs e)
         {
-            throw (new Exception("Speech recognition service error."));
+            UpdateTranscription("Speech recognition service error.");
+            StopRecording();
         }
 
         private void StopRecording()

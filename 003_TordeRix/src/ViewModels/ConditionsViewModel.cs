@@ -174,6 +174,7 @@ namespace TordeRix.ViewModels
             catch (Exception)
             {
                 UserDialogs.Instance.HideLoading();
+                UserDialogs.Instance.Alert("Bad Request");
             }
             finally
             {

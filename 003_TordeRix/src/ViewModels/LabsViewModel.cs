@@ -219,6 +219,7 @@ namespace TordeRix.ViewModels
             catch (Exception ex)
             {
                 Instance.HideLoading();
+                Instance.Alert("Bad Request");
             }
             finally
             {

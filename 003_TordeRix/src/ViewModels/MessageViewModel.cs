@@ -391,7 +391,7 @@ namespace TordeRix.ViewModels
                     return;
                 Navigation.PushAsync(new ChatMessageDetailPage(value.Id.ToString(), value.Name, value.ChatType));
 
-                SelectedUser = null;
+                SelectedItem = null;
             }
         }
         public LoginModel SelectedUser

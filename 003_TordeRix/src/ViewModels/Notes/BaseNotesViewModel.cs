@@ -258,7 +258,7 @@ namespace TordeRix.ViewModels.Notes
                     // The bound model is reused and mutated in place, so on update the section
                     // objects from the last GetNoteById are modified and sent back. If that
                     // model's PhysicalExam, PastHistory, ReviewOfSystem or AP is null, the update
-                    // branch throws and the catch only hides the loading dialog.
+                    // branch creates an empty one for the edited section.
                     CreateNotesListModel CreatePostObj = CreateNotePopModel ?? new CreateNotesListModel();
                     Rest_Response ServResponse = new Rest_Response();
                     // A positive noteId means the server already has this note, so only the edited
@@ -281,24 +281,28 @@ namespace TordeRix.ViewModels.Notes
                                 HPIDescription = EditorText;
                                 break;
                             case NotesSection.PE:
+                                CreatePostObj.PhysicalExam = CreatePostObj.PhysicalExam ?? new PhysicalExam();
                                 CreatePostObj.PhysicalExam.Description = EditorText;
                                 CreatePostObj.PhysicalExam.UpdatedDate = DateTime.Now;
                                 CreatePostObj.PhysicalExam.UpdatedBy = Constant.LoginModel.userId.ToString();
                                 PhysicalExamDescription = EditorText;
                                 break;
                             case NotesSection.PH:
+                                CreatePostObj.PastHistory = CreatePostObj.PastHistory ?? new PastHistory();
                                 CreatePostObj.PastHistory.Description = EditorText;
                                 CreatePostObj.PastHistory.UpdatedDate = DateTime.Now;
                                 CreatePostObj.PastHistory.UpdatedBy = Constant.LoginModel.userId.ToString();
                                 PastHistoryDescription = EditorText;
                                 break;
                             case NotesSection.ROS:
+                                CreatePostObj.ReviewOfSystem = CreatePostObj.ReviewOfSystem ?? new ReviewOfSystem();
                                 CreatePostObj.ReviewOfSystem.Description = EditorText;
                                 CreatePostObj.ReviewOfSystem.UpdatedDate = DateTime.Now;
                                 CreatePostObj.ReviewOfSystem.UpdatedBy = Constant.LoginModel.userId.ToString();
                                 ROSDescription = EditorText;
                                 break;
                             case NotesSection.AP:
+                                CreatePostObj.AP = CreatePostObj.AP ?? new AssessmentAndPlan();
                                 CreatePostObj.AP.Description = EditorText;
                                 CreatePostObj.AP.UpdatedDate = DateTime.Now;
                                 CreatePostObj.AP.UpdatedBy = Constant.LoginModel.userId.ToString();
@@ -398,7 +402,7 @@ namespace TordeRix.ViewModels.Notes
                     }
                     else
                     {
-                        UserDialogs.Instance.Alert(ServResponse.ErrorMessage);
+                        UserDialogs.Instance.Alert("Unable to save the note. Please try again.");
                         UserDialogs.Instance.HideLoading();
                     }
                 }

@@ -35,9 +35,8 @@ namespace TordeRix.ViewModels.Notes
             var t = (QRScannerViewModel)x;
             Device.BeginInvokeOnMainThread(() =>
             {
-                // Sets the backing field directly, so SetProperty is skipped and no change
-                // notification is raised.
-                labelText = Result.Text;
+                // Sets the property, so SetProperty raises the change notification.
+                LabelText = Result?.Text;
             }
                       );
         }

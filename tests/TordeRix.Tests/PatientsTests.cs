@@ -262,7 +262,8 @@ namespace TordeRix.Tests
             string Level(string code) => summary.LatestLab.Single(l => l.ObservationCode == code).RangeLevel;
             Assert.Equal("High", Level("6690-2"));
             Assert.Equal("Low", Level("2951-2"));
-            Assert.Null(Level("2823-3"));
+            Assert.Equal("High", Level("2823-3"));
+            Assert.Null(Level("718-7"));
             Assert.Equal("high_icon.png", ((FileImageSource)summary.LatestVitals.HrImageRange).File);
             Assert.Null(summary.LatestVitals.Sp02ImageRange);
             Assert.Equal("146/92", summary.LatestVitals.BP);

@@ -175,7 +175,7 @@ namespace TordeRix.ViewModels
                 // request failed.
                 if (await GetObservationCommandExicute())
                 {
-                    (LatestVitals,LatestLabs) = await fhirTools.PullObservations(Constant.currentPatient.PatientId,observationList.ToList(), vitalList.ToList());
+                    (LatestVitals,LatestLabs) = await fhirTools.PullObservations(Constant.currentPatient.PatientId,(observationList ?? new ObservableCollection<ObservationModel>()).ToList(), vitalList.ToList());
                     if (LatestLabs != null)
                     {
                         // Builds the High/Low flags before LatestLabsList is published, so the
@@ -445,11 +445,11 @@ namespace TordeRix.ViewModels
                     string[] RangeVal = result.Split('-');
                     try
                     {
-                        // Values are rounded before comparing, e.g. a range of "3.5-5.1" becomes
-                        // 4-5. A value of 5.4 rounds to 5, so it is not flagged High.
-                        Decimal firstvalue = Math.Round(Decimal.Parse(RangeVal[0].ToString()));
-                        Decimal secondvalue = Math.Round(Decimal.Parse(RangeVal[1].ToString()));
-                        Decimal actualValue = Math.Round(Decimal.Parse(item.observationValue));
+                        // Values are compared without rounding, e.g. against a range of "3.5-5.1"
+                        // a value of 5.4 is flagged High.
+                        Decimal firstvalue = Decimal.Parse(RangeVal[0].ToString());
+                        Decimal secondvalue = Decimal.Parse(RangeVal[1].ToString());
+                        Decimal actualValue = Decimal.Parse(item.observationValue);
                         // Checking against both bounds keeps the flag correct even if the range is
                         // written high-to-low.
                         if (actualValue > secondvalue && actualValue > firstvalue)

@@ -94,6 +94,7 @@ namespace TordeRix.ViewModels
                 UpdateTranscription(ex.Message);
             }
             App.TordeRixSpeechService.isTranscribing = false;
+            IsRecording = false;
         }
 
         //Start Transcriptioning - Current working version
@@ -102,8 +103,8 @@ namespace TordeRix.ViewModels
 
 
 
-            // IsRecording is set to true even when this call stops the recognition.
-            IsRecording = true;
+            // IsRecording follows the state this call moves to: false when it stops the recognition.
+            IsRecording = !App.TordeRixSpeechService.isTranscribing;
             // Handlers are removed before they are added, so repeated taps never attach the same
             // handler twice. Without this, each phrase would be appended more than once.
             App.TordeRixSpeechService.Recognizer.Recognized -= UpdateFinalNoteText;
@@ -227,16 +228,24 @@ namespace TordeRix.ViewModels
         /// </summary>
         private void UpdateNoteText(object obj, SpeechRecognitionEventArgs args)
         {
-            // Recognizer events may arrive off the UI thread, and this sets a bound property
-            // directly.
-            NoteText = FinalNoteText + " " + args.Result.Text;
+            // Recognizer events may arrive off the UI thread, so the bound property is set on the
+            // UI thread.
+            var text = args.Result.Text;
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                NoteText = FinalNoteText + " " + text;
+            });
         }
         private void UpdateFinalNoteText(object obj, SpeechRecognitionEventArgs args)
         {
             // Each final phrase is added after a space, so the text starts with a leading space
             // when FinalNoteText is null.
-            FinalNoteText = FinalNoteText + " " + args.Result.Text;
-            NoteText = FinalNoteText;
+            var text = args.Result.Text;
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                FinalNoteText = FinalNoteText + " " + text;
+                NoteText = FinalNoteText;
+            });
         }
         #endregion
         #endregion

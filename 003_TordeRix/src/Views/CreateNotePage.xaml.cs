@@ -55,8 +55,8 @@ namespace TordeRix.Views
             {
                 CreatedNotes createdNotes = new CreatedNotes();
                 createdNotes.PatientId = Convert.ToString(Constant.currentPatient.Id);
-                // new DateTime() is DateTime.MinValue, not the current time.
-                createdNotes.createdNotesDataTime = new DateTime();
+                // The timestamp is the current time at the text change.
+                createdNotes.createdNotesDataTime = DateTime.Now;
                 createdNotes.createdNotes = e.NewTextValue;
                 // One record is inserted per text change, so each keystroke adds a row holding the
                 // full text at that moment. The insert runs off the UI thread and is not awaited,

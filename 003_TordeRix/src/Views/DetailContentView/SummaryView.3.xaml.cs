@@ -20,7 +20,7 @@ namespace TordeRix.Views.DetailContentView
         public JArray TestList
         {
             get { return _TestList; }
-            set { _TestList = value; }
+            set { _TestList = value; OnPropertyChanged(); }
         }
 
         public JArray ItemSource
@@ -34,7 +34,7 @@ namespace TordeRix.Views.DetailContentView
             InitializeComponent();
             // Bindings in the XAML resolve against this view's own properties, such as TestList,
             // rather than an outside view model.
-            BindingContext = this;
+            Content.BindingContext = this;
         }
 
         /// <summary>

@@ -105,7 +105,8 @@ namespace TordeRix.Droid
                 intent.PutExtra("message", body);
 
                 // Request code 0 with OneShot means the pending intent can be sent only once.
-                var pendingIntent = PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.OneShot);
+                // UpdateCurrent puts the new message into one still pending from an earlier alert.
+                var pendingIntent = PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.OneShot | PendingIntentFlags.UpdateCurrent);
 
                 var notificationBuilder = new NotificationCompat.Builder(this, "qiiqnotify")
                                                     .SetContentText(body)

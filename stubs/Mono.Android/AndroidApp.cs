@@ -112,6 +112,7 @@ namespace Android.App
 	public enum PendingIntentFlags
 	{
 		OneShot = 0x40000000,
+		UpdateCurrent = 0x08000000,
 	}
 
 	[Register ("android/app/PendingIntent", DoNotGenerateAcw = true)]

@@ -153,6 +153,7 @@ namespace TordeRix.ViewModels
             catch (Exception)
             {
                 UserDialogs.Instance.HideLoading();
+                UserDialogs.Instance.Alert("Bad Request");
             }
             finally
             {

@@ -128,6 +128,7 @@ namespace TordeRix.ViewModels
             catch (Exception)
             {
                 UserDialogs.Instance.HideLoading();
+                UserDialogs.Instance.Alert("Bad Request");
 
             }
 

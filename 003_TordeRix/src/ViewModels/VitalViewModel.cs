@@ -169,6 +169,7 @@ namespace TordeRix.ViewModels
             catch (Exception )
             {
                 UserDialogs.Instance.HideLoading();
+                UserDialogs.Instance.Alert("Bad Request");
             }
             finally
 

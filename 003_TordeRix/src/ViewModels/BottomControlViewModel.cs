@@ -131,7 +131,10 @@ namespace TordeRix.ViewModels
         {
             // Partial text is shown after the text already finalised, so the display grows as the
             // phrase goes on.
-            RecordedText = FinalRecordedText + args.Result.Text;
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                RecordedText = FinalRecordedText + args.Result.Text;
+            });
         }
         private async void UpdateFinalRecordedText(object obj, SpeechRecognitionEventArgs args)
         {
@@ -141,8 +144,11 @@ namespace TordeRix.ViewModels
             if (!IsProcessing)
             {
                 IsProcessing = true;
-                FinalRecordedText = FinalRecordedText + args.Result.Text;
-                RecordedText = FinalRecordedText;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    FinalRecordedText = FinalRecordedText + args.Result.Text;
+                    RecordedText = FinalRecordedText;
+                });
                 
                 var LUIS = new LUISService();
                 var responseLUIS = await LUIS.ProcessIntent(args.Result, Constant.currentPatient);

@@ -126,15 +126,18 @@ namespace TordeRix.ViewModels
                     HubToken = await App.hubConnection.InvokeAsync<string>("Connect", Constant.LoginModel.userId.ToString(), "");
                     App.hubConnection.On<string>("sendToUser", (message) =>
                     {
-                        Messages.Add(new CustomTextMessage()
+                        Device.BeginInvokeOnMainThread(() =>
                         {
-                            Author = new Author { Name = Name },
-                            Text = message,
-                            DateTime = DateTime.Now
+                            Messages.Add(new CustomTextMessage()
+                            {
+                                Author = new Author { Name = Name },
+                                Text = message,
+                                DateTime = DateTime.Now
+                            });
+                            // Tells the chat view to refresh after a message is added; the sender
+                            // object and argument have to match the page's subscription.
+                            MessagingCenter.Send<object, string>((object)"RefreshChat", "RefreshChat", "refresh");
                         });
-                        // Tells the chat view to refresh after a message is added; the sender
-                        // object and argument have to match the page's subscription.
-                        MessagingCenter.Send<object, string>((object)"RefreshChat", "RefreshChat", "refresh");
                     });
                 }
                 else
@@ -159,13 +162,16 @@ namespace TordeRix.ViewModels
                                 UserName = Uname.User.fullName;
                             }
 
-                            Messages.Add(new CustomTextMessage()
+                            Device.BeginInvokeOnMainThread(() =>
                             {
-                                Author = new Author { Name = UserName },
-                                Text = message,
-                                DateTime = DateTime.Now
+                                Messages.Add(new CustomTextMessage()
+                                {
+                                    Author = new Author { Name = UserName },
+                                    Text = message,
+                                    DateTime = DateTime.Now
+                                });
+                                MessagingCenter.Send<object, string>((object)"RefreshChat", "RefreshChat", "refresh");
                             });
-                            MessagingCenter.Send<object, string>((object)"RefreshChat", "RefreshChat", "refresh");
                         }
 
                     });

@@ -147,7 +147,10 @@ namespace TordeRix.ViewModels
         /// </summary>
         void UpdateNoteText(object obj, SpeechRecognitionEventArgs args)
         {
-            NoteText = FinalNoteText + " " + args.Result.Text;
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                NoteText = FinalNoteText + " " + args.Result.Text;
+            });
         }
 
         /// <summary>
@@ -156,9 +159,11 @@ namespace TordeRix.ViewModels
         /// </summary>
         void UpdateFinalNoteText(object obj, SpeechRecognitionEventArgs args)
         {
-
-            FinalNoteText = FinalNoteText + " " + args.Result.Text;
-            NoteText = FinalNoteText;
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                FinalNoteText = FinalNoteText + " " + args.Result.Text;
+                NoteText = FinalNoteText;
+            });
         }
 
         /// <summary>

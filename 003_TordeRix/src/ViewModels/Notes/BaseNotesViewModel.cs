@@ -731,15 +731,18 @@ namespace TordeRix.ViewModels.Notes
         /// </summary>
         private void UpdateNoteText(object obj, SpeechRecognitionEventArgs args)
         {
-            if (string.IsNullOrWhiteSpace(FinalNoteText))
+            Device.BeginInvokeOnMainThread(() =>
             {
-                EditorText = FinalNoteText + args.Result.Text;
+                if (string.IsNullOrWhiteSpace(FinalNoteText))
+                {
+                    EditorText = FinalNoteText + args.Result.Text;
 
-            }
-            else
-            {
-                EditorText = FinalNoteText + " " + args.Result.Text;
-            }
+                }
+                else
+                {
+                    EditorText = FinalNoteText + " " + args.Result.Text;
+                }
+            });
 
 
         }
@@ -749,18 +752,21 @@ namespace TordeRix.ViewModels.Notes
         /// </summary>
         private void UpdateFinalNoteText(object obj, SpeechRecognitionEventArgs args)
         { 
-            if (string.IsNullOrWhiteSpace(FinalNoteText))
+            Device.BeginInvokeOnMainThread(() =>
             {
-                finalNoteText = FinalNoteText + args.Result.Text;
-            }
-            else
-            {
-               finalNoteText = FinalNoteText + " " + args.Result.Text;
-            }
+                if (string.IsNullOrWhiteSpace(FinalNoteText))
+                {
+                    finalNoteText = FinalNoteText + args.Result.Text;
+                }
+                else
+                {
+                   finalNoteText = FinalNoteText + " " + args.Result.Text;
+                }
            
 
 
-            EditorText = FinalNoteText;
+                EditorText = FinalNoteText;
+            });
         }
         #endregion
         #region start Recording

@@ -20,7 +20,7 @@ using static TordeRix.Tests.Driver;
 
 namespace TordeRix.Tests
 {
-    /// <summary>The Android head's jobs and the Dravavex bindings (issue 12).</summary>
+    /// <summary>The Android head's jobs and the Dravavex bindings.</summary>
     public class AndroidHeadTests
     {
         [Fact]

@@ -17,7 +17,7 @@ using static TordeRix.Tests.Driver;
 
 namespace TordeRix.Tests
 {
-    /// <summary>The messages jobs (issue 10). Alice (id 1) uses the app; Ben (id 4) is a second signed-in user on the hub.</summary>
+    /// <summary>The messages jobs. Alice (id 1) uses the app; Ben (id 4) is a second signed-in user on the hub.</summary>
     public class ChatTests
     {
         /// <summary>Alice logged in, on the messages page (bottom bar), once her conversations are listed.</summary>

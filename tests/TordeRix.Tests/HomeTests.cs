@@ -21,7 +21,7 @@ using static TordeRix.Tests.Driver;
 
 namespace TordeRix.Tests
 {
-    /// <summary>The home jobs (issue 6) and the voice jobs (issue 11).</summary>
+    /// <summary>The home jobs and the voice jobs.</summary>
     public class HomeTests
     {
         /// <summary>Alice logged in: the home page, its patient list, once My patients (Lopez, Whitfield) is loaded.</summary>

@@ -23,7 +23,7 @@ using NotesListModel = TordeRix.Models.Notes.NotesListModel;
 
 namespace TordeRix.Tests
 {
-    /// <summary>The clinical notes jobs (issue 9).</summary>
+    /// <summary>The clinical notes jobs.</summary>
     public class NotesTests
     {
         static int dialogsBefore;

@@ -17,7 +17,7 @@ using Fhir = TordeRix.Models.Fhir;
 
 namespace TordeRix.Tests
 {
-    /// <summary>The patient jobs (issue 7), the triage summary and the patient orders (issue 8).</summary>
+    /// <summary>The patient jobs, the triage summary and the patient orders.</summary>
     public class PatientsTests
     {
         /// <summary>Alice logged in, Maria Lopez (1001) opened from the home list.</summary>

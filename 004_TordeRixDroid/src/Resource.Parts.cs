@@ -1,5 +1,5 @@
 // Resource parts the generated designer files use but no file of the first commit holds: the two drawables the
-// code names (Resource.Drawable) and the Styleable arrays that Resource.4.designer.cs assigns in its static constructor.
+// code names (Resource.Drawable) and the Styleable arrays that Resource.Styleable.Designer.cs assigns in its static constructor.
 #pragma warning disable 1591
 
 namespace TordeRix.Droid {

@@ -1,4 +1,4 @@
-// The CustomPlaceHolders property of SettingsManager, lost between SettingsManager.cs and SettingsManager.2.cs (its
+// The CustomPlaceHolders property of SettingsManager, lost between SettingsManager.cs and SettingsManager.RunAndVersionProperties.cs (its
 // cb_ fields and getter handler are in SettingsManager.cs), written as the generated parts beside it write a property.
 using System;
 using Android.Runtime;

@@ -16,7 +16,7 @@ namespace TordeRix.Views
     public partial class HomePage : ContentPage, ICanHideBackButton
     {
         /// <summary>
-        /// The HomeViewModel that InitializeComponent (HomePage.2) sets as BindingContext.
+        /// The HomeViewModel that InitializeComponent (HomePage.InitializeComponent) sets as BindingContext.
         /// </summary>
         public HomeViewModel m_viewmodel => BindingContext as HomeViewModel;
         public bool HideBackButton { get; set; }

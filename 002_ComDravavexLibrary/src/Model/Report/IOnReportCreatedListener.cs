@@ -1,6 +1,6 @@
 // Binding types the first commit uses but holds no file for, written as the binding generator writes them: the listener
 // of Java's nested interface Report.OnReportCreatedListener, its event args and implementor. Model.Report is a namespace
-// here (SettingsManager.5.cs imports it with "using"), so the Java class Report has no managed type and its instances
+// here (SettingsManager.SetAndResetMethods.cs imports it with "using"), so the Java class Report has no managed type and its instances
 // come over as Java.Lang.Object.
 using System;
 using Android.Runtime;

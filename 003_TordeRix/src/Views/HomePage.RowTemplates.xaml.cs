@@ -4,13 +4,13 @@ using Xamarin.Forms;
 namespace TordeRix.Views
 {
     /// <summary>
-    /// The row templates that HomePage.2 builds the list with, written from the pieces that stand
-    /// under other names: the patient card of HomePage.5 (nf.LoadDataTemplate), the "-" row of
-    /// HomePage.3 (CreateRemovePatientTemplate) and the "+" row of HomePage.xaml (listTemplate).
+    /// The row templates that HomePage.InitializeComponent builds the list with, written from the pieces that stand
+    /// under other names: the patient card of HomePage.PatientCard (PatientCard.LoadDataTemplate), the "-" row of
+    /// HomePage.ThemeChange (CreateRemovePatientTemplate) and the "+" row of HomePage.xaml (listTemplate).
     /// </summary>
     public partial class HomePage : ContentPage, ICanHideBackButton
     {
-        private sealed partial class nf
+        private sealed partial class PatientCard
         {
             /// <summary>
             /// The elements whose resources the card looks up first (the page).
@@ -20,7 +20,7 @@ namespace TordeRix.Views
 
         private object CreatePatientItemTemplate()
         {
-            return new nf { parentValues = new object[] { this } }.LoadDataTemplate();
+            return new PatientCard { parentValues = new object[] { this } }.LoadDataTemplate();
         }
 
         private object CreateDeletePatientTemplate()

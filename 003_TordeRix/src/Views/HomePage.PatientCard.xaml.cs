@@ -6,7 +6,7 @@ namespace TordeRix.Views
 {
     public partial class HomePage : ContentPage, ICanHideBackButton
     {
-        private sealed partial class nf
+        private sealed partial class PatientCard
         {
             /// <summary>
             /// Builds one encounter card for the list's item template; the card's binding context

@@ -1,6 +1,6 @@
 // Marshal delegate types for the JNI callbacks (n_* methods) of the bindings, as the binding generator emits them into
 // each binding assembly; the first commit has none. Letters: P and L = IntPtr (JNIEnv*, this, object references),
-// Z = bool, I = int, J = long, V = void. Linked into 001 and 002.
+// Z = bool, I = int, J = long, V = void. Linked into ComDravavexApmNetworking and ComDravavexLibrary.
 using System;
 
 internal delegate void _JniMarshal_PPILL_V (IntPtr jnienv, IntPtr klass, int p0, IntPtr p1, IntPtr p2);

@@ -136,7 +136,7 @@ namespace TordeRix.ViewModels
                             });
                             // Tells the chat view to refresh after a message is added; the sender
                             // object and argument have to match the page's subscription.
-                            MessagingCenter.Send<object, string>((object)"RefreshChat", "RefreshChat", "refresh");
+                            MessagingCenter.Send<object, string>("RefreshChat", "RefreshChat", "refresh");
                         });
                     });
                 }
@@ -170,7 +170,7 @@ namespace TordeRix.ViewModels
                                     Text = message,
                                     DateTime = DateTime.Now
                                 });
-                                MessagingCenter.Send<object, string>((object)"RefreshChat", "RefreshChat", "refresh");
+                                MessagingCenter.Send<object, string>("RefreshChat", "RefreshChat", "refresh");
                             });
                         }
 
@@ -251,7 +251,7 @@ namespace TordeRix.ViewModels
 
                                 if (Messages != null)
                                 {
-                                    MessagingCenter.Send<object, string>((object)"RefreshChat", "RefreshChat", "refresh");
+                                    MessagingCenter.Send<object, string>("RefreshChat", "RefreshChat", "refresh");
                                 }
                             }
                         }
@@ -350,7 +350,7 @@ namespace TordeRix.ViewModels
                             DateTime = DateTime.Now,
                             senderID = Constant.LoginModel.userId.ToString()
                         });
-                        MessagingCenter.Send<object, string>((object)"RefreshChat", "RefreshChat", "refresh");
+                        MessagingCenter.Send<object, string>("RefreshChat", "RefreshChat", "refresh");
                     }
                 }
                 catch (Exception)

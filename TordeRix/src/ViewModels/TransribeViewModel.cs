@@ -230,20 +230,18 @@ namespace TordeRix.ViewModels
         {
             // Recognizer events may arrive off the UI thread, so the bound property is set on the
             // UI thread.
-            var text = args.Result.Text;
             Device.BeginInvokeOnMainThread(() =>
             {
-                NoteText = FinalNoteText + " " + text;
+                NoteText = FinalNoteText + " " + args.Result.Text;
             });
         }
         private void UpdateFinalNoteText(object obj, SpeechRecognitionEventArgs args)
         {
             // Each final phrase is added after a space, so the text starts with a leading space
             // when FinalNoteText is null.
-            var text = args.Result.Text;
             Device.BeginInvokeOnMainThread(() =>
             {
-                FinalNoteText = FinalNoteText + " " + text;
+                FinalNoteText = FinalNoteText + " " + args.Result.Text;
                 NoteText = FinalNoteText;
             });
         }

@@ -146,14 +146,14 @@ namespace Backend
                 u.otpVerified = true;
                 return Env(true, "Code verified.");
             });
-            api.MapGet("user/ResetPassword", (HttpContext c) =>
+            api.MapPost("user/ResetPassword", (LoginBody b) =>
             {
-                var u = s.FindUser(Q(c, "email"));
+                var u = s.FindUser(b.email);
                 if (u == null || !u.otpVerified)
                     return Env(false, "Verify the code sent to your e-mail first.", 403);
-                if (Q(c, "password") == "")
+                if (string.IsNullOrEmpty(b.password))
                     return Env(false, "A password is required.", 400);
-                u.password = Q(c, "password");
+                u.password = b.password;
                 u.otp = null;
                 u.otpVerified = false;
                 return Env(true, "Your password has been changed.");

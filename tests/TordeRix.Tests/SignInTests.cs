@@ -32,7 +32,10 @@ namespace TordeRix.Tests
         public async Task LoginWithFullAccessShowsHomeAndConnectsChatHub()
         {
             await StartAsync();
+            await OnMain(() => Named<CheckBox>("chkRem").IsChecked = true);
             await LoginAsync(Alice);
+            Assert.Equal(Alice.Email, Application.Current.Properties["Email"]);
+            Assert.False(Application.Current.Properties.ContainsKey("Password"));
 
             Assert.IsType<HomePage>(Chain().Last());
             Assert.Equal(1, Constant.LoginModel.userId);

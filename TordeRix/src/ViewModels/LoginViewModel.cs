@@ -123,7 +123,7 @@ namespace TordeRix.ViewModels
 
                                 Application.Current.Properties["IsRemember"] = true;
                                 Application.Current.Properties["Email"] = Email;
-                                Application.Current.Properties["Password"] = Password;
+                                await SecureStorage.SetAsync("Password", Password);
 
                                 await Application.Current.SavePropertiesAsync();
                             }

@@ -213,7 +213,7 @@ namespace TordeRix.ViewModels
 
                 UserDialogs.Instance.ShowLoading();
 
-                Rest_Response resultResponse = await WebService.GetData(String.Format($"user/ResetPassword?password={Uri.EscapeDataString(Password)}&email={Uri.EscapeDataString(Constant.LoginModel.email ?? string.Empty)}"), false);
+                Rest_Response resultResponse = await WebService.PostData(new LoginModel { email = Constant.LoginModel.email, password = Password }, "user/ResetPassword", false);
                 if (resultResponse != null)
                 {
                     if (resultResponse.status_code == 200)

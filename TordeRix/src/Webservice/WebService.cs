@@ -88,11 +88,6 @@ namespace TordeRix.Webservice
                 }
                 httpClient.Dispose();
 
-                // The body must be a JSON object; an empty body or a top-level array throws here.
-                // The catch then logs the error, and status_code is left unset even though the
-                // call succeeded.
-                var jsonResponse = JObject.Parse(await response.Content.ReadAsStringAsync());
-
                 if (!String.IsNullOrEmpty(response_text))
                     resp.content_length = response_text.Length;
                 else
@@ -103,7 +98,7 @@ namespace TordeRix.Webservice
             }
             catch (Exception ex)
             {
-                // Every exception ends here, including timeouts after 60 seconds and parse errors.
+                // Every exception ends here, including timeouts after 60 seconds.
                 // Only the message and the relative method URL are sent, not the body.
                 Analytics.TrackEvent("PostApiError", new Dictionary<string, string>() {
                     {"response(url)",ex.Message+"("+methodUrl+")"}
@@ -210,10 +205,6 @@ namespace TordeRix.Webservice
                 }
                 httpClient.Dispose();
 
-                // A successful response whose body is not a JSON object is reported as a failure
-                // with no status.
-                var jsonResponse = JObject.Parse(await response.Content.ReadAsStringAsync());
-
                 if (!String.IsNullOrEmpty(response_text))
                     resp.content_length = response_text.Length;
                 else
@@ -280,9 +271,6 @@ namespace TordeRix.Webservice
                     throw new Exception(((int)response.StatusCode).ToString() + " - " + response.ReasonPhrase);
                 }
                 httpClient.Dispose();
-
-                // As in PostData, a success needs a JSON object body to be reported with a status.
-                var jsonResponse = JObject.Parse(await response.Content.ReadAsStringAsync());
 
                 if (!String.IsNullOrEmpty(response_text))
                     resp.content_length = response_text.Length;

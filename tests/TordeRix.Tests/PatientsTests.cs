@@ -110,6 +110,17 @@ namespace TordeRix.Tests
             await Until(() => Vm<NotesViewModel>(notes).IsShowList);
             await Tap(All<StackLayout>(notes).First(s => s.GestureRecognizers.Count > 0 && ((Fhir.Entry)s.BindingContext).Resource.Id == "doc-1001-ed"));
             Assert.Contains("Serial troponins", await ClosePopupText<NoteDetailPopup>());
+
+            // A report and a note whose only attachment is an image: nothing opens, and the loading dialog goes away.
+            var ct = All<StackLayout>(radiology).First(s => s.GestureRecognizers.Count > 0 && ((Fhir.Entry)s.BindingContext).Resource.Id == "dr-1001-ct");
+            ((Fhir.DiagnosticReport)((Fhir.Entry)ct.BindingContext).Resource).PresentedForm.ForEach(a => a.ContentType = "image/png");
+            await Tap(ct);
+            await Until(() => !UserDialogs.IsLoading);
+            var followUp = All<StackLayout>(notes).First(s => s.GestureRecognizers.Count > 0 && ((Fhir.Entry)s.BindingContext).Resource.Id == "doc-1001-fu");
+            ((Fhir.DocumentReference)((Fhir.Entry)followUp.BindingContext).Resource).Content.ForEach(c => c.Attachment.ContentType = "image/png");
+            await Tap(followUp);
+            await Until(() => !UserDialogs.IsLoading);
+            Assert.Empty(PopupNavigation.Instance.PopupStack);
         }
 
         [Fact]
@@ -225,8 +236,11 @@ namespace TordeRix.Tests
             Assert.Equal(new[] { "Labs :", "Radiology :" }, vm.OrderGroupSubmitList.Select(g => g.Category));
 
             var ct = vm.OrderGroupSubmitList[1].patientOrders[0];
+            var offMain = false;
+            vm.PropertyChanged += (_, e) => offMain |= e.PropertyName == nameof(vm.OrderGroupSubmitList) && !Headless.IsMainThread;
             await OnMain(() => vm.RemoveOrder.Execute(ct));
             await Until(() => vm.OrderGroupSubmitList.Sum(g => g.patientOrders.Count) == 1);
+            Assert.False(offMain, "the list the page shows changed off the main thread");
             Assert.Equal("CBC with Diff", vm.OrderGroupSubmitList.Single().patientOrders.Single().OrderName);
 
             await Click(Named<Button>("SubmitOrderBtn", page));

@@ -175,8 +175,8 @@ namespace TordeRix.ViewModels
         }
 
         /// <summary>
-        /// Deletes one order and rebuilds the grouped list. Unlike adding, it sets
-        /// OrderGroupSubmitList from the worker thread rather than the main thread.
+        /// Deletes one order and rebuilds the grouped list. As in adding, the list is rebuilt on
+        /// the main thread.
         /// </summary>
         public void RemoveOrders(PatientOrders order)
         {
@@ -192,9 +192,12 @@ namespace TordeRix.ViewModels
                     order.Category = (int)CategoryCode.Nursing;
                 await App.Database.DeletePatientOrderAsync(order);
 
-                var patientOrder = await App.Database?.GetAllPatientOrderAsync(patient.PatientId);
-                var data = GetOrderGroupData(patientOrder);
-                OrderGroupSubmitList = new ObservableCollection<OrderGroupData>(data);
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    var patientOrder = await App.Database?.GetAllPatientOrderAsync(patient.PatientId);
+                    var data = GetOrderGroupData(patientOrder);
+                    OrderGroupSubmitList = new ObservableCollection<OrderGroupData>(data);
+                });
             });
 
         }
@@ -300,16 +303,17 @@ namespace TordeRix.ViewModels
 
             BindOrderList();
             // Orders are loaded here only when a current patient is set globally. patient is set
-            // before the two parallel tasks start, since the second reads it.
+            // before the two tasks start, since the second reads it; both set bound properties,
+            // so they run on the main thread.
             if (Constant.currentPatient != null)
             {
                 patient = Constant.currentPatient;
-                Task.Run(async () =>
+                Device.BeginInvokeOnMainThread(async () =>
                 {
                     PageTitle = patient.FullName;
                 });
 
-                Task.Run(async () =>
+                Device.BeginInvokeOnMainThread(async () =>
                 {
                     SelectedCategory = "Labs:";
                     var orders = await App.Database?.GetAllPatientOrderAsync(patient.PatientId);
@@ -329,25 +333,25 @@ namespace TordeRix.ViewModels
         }
 
         /// <summary>
-        /// The three tasks are not awaited and have no set order, so the voice orders may be
-        /// inserted after the grouped list has already been loaded. The patient is assigned inside
-        /// a task, so the other two tasks can still see the earlier value.
+        /// The three tasks are queued on the main thread and not awaited, so the voice orders may
+        /// be inserted after the grouped list has already been loaded. The patient is assigned
+        /// before they start, so all three see it.
         /// </summary>
         public PatientOrderViewModel(Patient Data, List<PatientOrders> LUISOrders) : this()
         {
-            Task.Run(async () =>
+            patient = Data;
+            Device.BeginInvokeOnMainThread(async () =>
             {
-                patient = Data;
                 PageTitle = patient.FullName;
             });
 
-            Task.Run(() =>
+            Device.BeginInvokeOnMainThread(() =>
             {
                 if (LUISOrders != null && LUISOrders.Count > 0)
                     AddOrderByVoiceToList(LUISOrders);
             });
 
-            Task.Run(async () =>
+            Device.BeginInvokeOnMainThread(async () =>
             {
                 SelectedCategory = "Labs:";
                 var orders = await App.Database?.GetAllPatientOrderAsync(patient.PatientId);

@@ -54,12 +54,12 @@ namespace TordeRix.Views
         }
 
         /// <summary>
-        /// Chains to the default constructor, so every section is set up first; only the binding
-        /// context is then swapped for the given view model.
+        /// Chains to the default constructor, so every section is set up first; the binding
+        /// context and v_model are then swapped for the given view model.
         /// </summary>
         public TriagaSummaryPage(TriageViewModel v_model) : this()
         {
-            this.BindingContext = v_model;
+            this.BindingContext = this.v_model = v_model;
             lblTitle.Text = Constant.currentPatient.FullName;
         }
         void Notes_Tapped(object sender, EventArgs e)
@@ -404,10 +404,10 @@ namespace TordeRix.Views
                     await PopupNavigation.Instance.PushAsync(new NoteDetailPopup(documentStr), true);
                 }
 
-                // The loading dialog is hidden only after the popup has been pushed, or after the
-                // URL turns out to be null.
+                // The loading dialog is hidden after the popup has been pushed, after the URL
+                // turns out to be null, or when the task fails.
                 UserDialogs.Instance.HideLoading();
-            });
+            }).ContinueWith(t => UserDialogs.Instance.HideLoading(), TaskContinuationOptions.OnlyOnFaulted);
         }
 
         internal static void Radiology_itemTapped(object sender, EventArgs e)
@@ -452,12 +452,12 @@ namespace TordeRix.Views
                         await PopupNavigation.Instance.PushAsync(new NoteDetailPopup(documentStr), true);
                     }
                     UserDialogs.Instance.HideLoading();
-                });
+                }).ContinueWith(t => UserDialogs.Instance.HideLoading(), TaskContinuationOptions.OnlyOnFaulted);
             }
             catch (Exception)
             {
-                // This catch covers only exceptions thrown before Task.Run returns. Anything
-                // thrown inside the task is not caught here.
+                // This catch covers only exceptions thrown before Task.Run returns; a failure
+                // inside the task hides the dialog through the continuation above.
                 UserDialogs.Instance.HideLoading();
             }
 

@@ -194,6 +194,13 @@ namespace TordeRix.Tests
             await ben.InvokeAsync("SendMessageToUser", "4", "1", false, "Booked for 10:30");
             await Until(() => Messages(chat).Any(m => m.Text == "Booked for 10:30"));
             Assert.False(IsOutgoing(chat, Messages(chat).Last()));
+
+            // The hub refuses the next message (Ben's account is gone): it is not shown as sent, and the user is told.
+            Store.Users.RemoveAll(u => u.userId == 4);
+            await Type(Named<CustomEntry>("txtMsg", chat), "Still there?");
+            await Tap(All<StackLayout>(chat).Single(s => s.GestureRecognizers.Count > 0));
+            await Until(() => UserDialogs.Shown.Any(d => d.Kind == "Alert" && d.Message == "Server was unable to connect"));
+            Assert.DoesNotContain(Messages(chat), m => m.Text == "Still there?");
         }
 
         [Fact]

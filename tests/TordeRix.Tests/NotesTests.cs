@@ -285,6 +285,19 @@ namespace TordeRix.Tests
 
             await Until(() => Store.WebSignIns.Any(w => w.Code == "web-session-42" && w.UserId == 2));
             await WaitForPage<NotesPage>();
+
+            // The connection drops between the scan and the send: the page still closes, and the app does not crash.
+            await Tap((View)LabelWith("Scan QR").Parent);
+            page = await WaitForPage<QRScannerPage>();
+            await Until(() => page.hubConnection?.State == HubConnectionState.Connected);
+            await OnMain(() =>
+            {
+                Named<ZXingScannerView>("Scanner").ShowFrame(pixels.Pixels, pixels.Width, pixels.Height, ZXing.RGBLuminanceSource.BitmapFormat.BGRA32);
+                _ = page.hubConnection.StopAsync();
+            });
+            await WaitForPage<NotesPage>();
+            Assert.DoesNotContain(Headless.UnhandledExceptions, e => e.StackTrace.Contains(nameof(QRScannerPage)));
+            Assert.Single(Store.WebSignIns);
         }
 
         [Fact]

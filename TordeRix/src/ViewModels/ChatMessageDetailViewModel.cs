@@ -3,6 +3,7 @@ using Microsoft.AspNetCore.SignalR.Client;
 using Newtonsoft.Json;
 using TordeRix.Global;
 using TordeRix.Models;
+using TordeRix.Resources;
 using TordeRix.Webservice;
 using Syncfusion.XForms.Chat;
 using System;
@@ -342,7 +343,7 @@ namespace TordeRix.ViewModels
                                        );
 
                         // Shown on screen only after the hub call finishes without error; if the
-                        // call throws, the empty catch drops the message and nothing is shown.
+                        // call throws, the message is not shown and the user is told.
                         Messages.Add(new CustomTextMessage()
                         {
                             Author = new Author { Name = CurrentUser.Name },
@@ -355,7 +356,7 @@ namespace TordeRix.ViewModels
                 }
                 catch (Exception)
                 {
-
+                    UserDialogs.Instance.Alert(LocalizationEnglishResources.ServerWasUnableToConnectText);
                 }
             }));
     }

@@ -34,6 +34,9 @@ namespace TordeRix.Views.Notes
 
         public async void scanView_OnScanResult(ZXing.Result result)
         {
+            // Results that come after the accepted code are dropped here, so the page is closed once.
+            if (scanFinished)
+                return;
             try
             {
                 if (!scanFinished)
@@ -48,7 +51,13 @@ namespace TordeRix.Views.Notes
                         Device.BeginInvokeOnMainThread(async () =>
                         {
                             // Argument order is token, user id as text, then the scanned code.
-                            await hubConnection.InvokeAsync("SendMessage", Constant.Token, Constant.LoginModel.userId.ToString(), result.Text.ToString());
+                            try
+                            {
+                                await hubConnection.InvokeAsync("SendMessage", Constant.Token, Constant.LoginModel.userId.ToString(), result.Text.ToString());
+                            }
+                            catch (Exception)
+                            {
+                            }
                             return;
                         });
                     }
